@@ -1,0 +1,7 @@
+using System.Data.SqlServerCe;
+using BraraVexLib.Interfaces;
+using BraraVexLib.DataObject;
+
+namespace BraraVexDA
+{
+}

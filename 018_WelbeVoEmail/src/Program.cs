@@ -1,0 +1,9 @@
+namespace WelbeVo.Email
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+        }
+    }
+}
