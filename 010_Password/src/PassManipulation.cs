@@ -2,7 +2,7 @@ namespace Password
 {
     public class PassManipulation
     {
-        public object PassDecrypted(string str_Converted_Pass)
+        public string PassDecrypted(string str_Converted_Pass)
         {
             string str_Encrypted_Pass = str_Converted_Pass.Substring(2, str_Converted_Pass.Length - 2);
             int NumberToManipulate = System.Convert.ToInt32(str_Converted_Pass.Substring(0, 2));
@@ -14,7 +14,7 @@ namespace Password
             return str_Converted_Pass;
         }
 
-        public object passEncrypted(string str_Original_pass)
+        public string passEncrypted(string str_Original_pass)
         {
             int int_sec;
             int_sec = System.DateTime.Now.Second;
