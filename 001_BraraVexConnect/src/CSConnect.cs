@@ -93,8 +93,9 @@ namespace BraraVexConnect
                                 typeof(BraraVexRemote.CSRemote),
                                 remObjUrl);
 	
-				// Call the remote method and give a message to the console.
+				// Call the remote method; Main gives its answer to the console.
 				BraraVexRemote.kResponse kr = rem.CallCS(kA);
+				answer = kr.sResult;
 		    
 			} catch (Exception r) {
 			 	// Connection or remoting failures are reported here and not rethrown, so Main

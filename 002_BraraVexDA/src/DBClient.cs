@@ -1,8 +1,5 @@
 using System.Data;
 using System.Data.SqlServerCe;
-using BraraVexLib.Interfaces;
-using BraraVexLib.Exceptions;
-using BraraVexLib.DataObject;
 using WelbeVo.DataAccess.Common;
 
 namespace BraraVexDA

@@ -1,6 +1,4 @@
 using System.Data.SqlServerCe;
-using BraraVexLib.Interfaces;
-using BraraVexLib.DataObject;
 
 namespace BraraVexDA
 {

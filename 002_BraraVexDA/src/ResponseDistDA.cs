@@ -4,7 +4,6 @@ using System.Data.Common;
 using System.Data.SqlServerCe;
 
 using WelbeVo.DataAccess.Common;
-using WelbeVo.Utility.Common;
 using BraraVexLib;
 
 namespace BraraVexDA

@@ -1508,7 +1508,7 @@ namespace BraraVexDA
 
                             // Hashtable.Add throws on a duplicate key. A null department value
                             // becomes "" and gives a key like "_5".
-                            retHT.Add(FireDept + "_" + i.ToString(), LocalRecCount);
+                            retHT.Add(FireDept + "_" + ((int)tbl).ToString(), LocalRecCount);
                         }
                     }
                 }

@@ -61,8 +61,8 @@ namespace BraraVexHandler
                 // missing ones leave that property unset on the trailing records.
                 for (int index = 0; index < nodeListFDId.Count; ++index)
                 {
-                    AddtlFireDepartmentDO doAddtlFireDept = new BraraVexLib.AddtlFireDepartmentDO();
-                    doAddtlFireDept.AddtlFireDeptId = nodeListFDId[index].InnerText;
+                    WelbeVo.BraraVex.DataObject.Server.AddtlFireDepartment doAddtlFireDept = new WelbeVo.BraraVex.DataObject.Server.AddtlFireDepartment();
+                    doAddtlFireDept.FireDeptId = nodeListFDId[index].InnerText;
                     // The Count check keeps the indexer in range when this element list is shorter
                     // than the id list. GetElementsByTagName returns an empty list rather than
                     // null, so the null test is a harmless extra guard.
@@ -99,9 +99,9 @@ namespace BraraVexHandler
                 for (int i = 0; i < arList.Count; i++)
                 {
                     // Every element added by GetAddtlFireDepartmentsFromFile is an
-                    // AddtlFireDepartmentDO, so the "as" cast here does not yield null.
-                    AddtlFireDepartmentDO doAddtlFireDept = arList[i] as AddtlFireDepartmentDO;
-                    addtlFireDeptIds[i] = doAddtlFireDept.AddtlFireDeptId;
+                    // AddtlFireDepartment, so the "as" cast here does not yield null.
+                    WelbeVo.BraraVex.DataObject.Server.AddtlFireDepartment doAddtlFireDept = arList[i] as WelbeVo.BraraVex.DataObject.Server.AddtlFireDepartment;
+                    addtlFireDeptIds[i] = doAddtlFireDept.FireDeptId;
                 }
             }
             return addtlFireDeptIds;    

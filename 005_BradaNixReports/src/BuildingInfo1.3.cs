@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using BraraVexLib.GeneralFunctions;
 
 namespace BradaNix.Reports {
 	public partial class BuildingInfo1 : ActiveReport3 {

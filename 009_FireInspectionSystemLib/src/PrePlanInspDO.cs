@@ -1,6 +1,6 @@
 using System;
 using System.Data.SqlClient;
-namespace FireInspectionSystemLib
+namespace BraraVexLib
 {
     /// <summary>
     /// Shared base for role and role-definition records, so the audit fields are declared once.

@@ -1,5 +1,5 @@
 using System;
-namespace FireInspectionSystemLib
+namespace BraraVexLib
 {
     /// <summary>
     /// Carries a numeric error code and a description. The base Message is left at its default, so

@@ -1,4 +1,4 @@
-namespace FireInspectionSystemLib
+namespace BraraVexLib
 {
     /// <summary>
     /// Flat record of one building's pre-plan. Integer fields hold stored list codes that

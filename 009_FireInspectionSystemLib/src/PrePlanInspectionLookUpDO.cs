@@ -1,4 +1,4 @@
-namespace FireInspectionSystemLib
+namespace BraraVexLib
 {
     /// <summary>
     /// Subset of the address and identity fields of PrePlanInspectionDO, under the same property

@@ -1,4 +1,4 @@
-namespace FireInspectionSystemLib
+namespace BraraVexLib
 {
     /// <summary>
     /// Links one role to one function with an access level, per department, with the audit fields

@@ -1,4 +1,4 @@
-namespace FireInspectionSystemLib
+namespace BraraVexLib
 {
     /// <summary>
     /// Role with audit fields inherited from PrePlanInspDO, scoped to a department.

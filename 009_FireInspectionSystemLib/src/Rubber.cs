@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 
-namespace FireInspectionSystemLib
+namespace BraraVexLib
 {
     /// <summary>
     /// Drawing element whose DrawOn paints nothing. It is serializable together with its

@@ -1,4 +1,4 @@
-namespace FireInspectionSystemLib
+namespace BraraVexLib
 {
     public class TableData
     {

@@ -1,4 +1,4 @@
-namespace FireInspectionSystemLib
+namespace BraraVexLib
 {
     /// <summary>
     /// One function a user can reach, with its access level and the form and object it is tied to.

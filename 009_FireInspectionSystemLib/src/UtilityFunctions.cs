@@ -5,7 +5,7 @@ using System.IO;
 using System.Collections;
 using System.Text;
 
-namespace FireInspectionSystemLib
+namespace BraraVexLib
 {
 	public class UtilityFunctions
 	{

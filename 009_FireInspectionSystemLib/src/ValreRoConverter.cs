@@ -1,5 +1,5 @@
 using System;
-namespace FireInspectionSystemLib
+namespace BraraVexLib
 {
     /// <summary>
     /// Each method returns the label at the position given by the stored code, so the list order is

@@ -54,7 +54,7 @@ namespace WelbeVo.BraraVex.DataAccess.Server
 		public virtual int Update(int? db_combofield_id, System.String db_combofield_name, System.String db_tablefield_name, System.String db_table_name, System.String db_preplan_section, System.String db_combofield_desc, int? db_created_by, System.String db_created_dt, int? db_lastmod_by, System.String db_lastmod_dt, System.String db_isactive, System.String db_status)
 		{	
 			string sql = "UPDATE Tbl_ComboBox_Fields SET db_combofield_id = @db_combofield_id, db_combofield_name = @db_combofield_name, db_tablefield_name = @db_tablefield_name, db_table_name = @db_table_name, db_preplan_section = @db_preplan_section, db_combofield_desc = @db_combofield_desc, db_created_by = @db_created_by, db_created_dt = @db_created_dt, db_lastmod_by = @db_lastmod_by, db_lastmod_dt = @db_lastmod_dt, db_isactive = @db_isactive, db_status = @db_status";
-			sql += " WHERE ";
+			sql += " WHERE db_combofield_id = @db_combofield_id";
 
 			System.Collections.Generic.List<SqlParameter> parameters = new System.Collections.Generic.List<SqlParameter>();
 			 			parameters.Add(DBHelper.GetSqlParameter<int?>("db_combofield_id", db_combofield_id));

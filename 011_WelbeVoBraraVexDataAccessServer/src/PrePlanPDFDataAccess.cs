@@ -101,10 +101,10 @@ namespace WelbeVo.BraraVex.DataAccess.Server
         }
 
         /// <summary>
-        /// Unlike attachments, the building id here is non-nullable, and the PDF content is passed
-        /// as a string, not bytes. The column and VALUES lists must stay in matching order.
+        /// Unlike attachments, the building id here is non-nullable. The column and VALUES lists
+        /// must stay in matching order.
         /// </summary>
-        public virtual void Insert(Guid db_preplanpdf_srno, Guid db_preplanpdf_bldg_Id, String db_preplanpdf_title, String db_preplanpdf_type, double? db_preplanpdf_size, String db_preplanpdf_pdf, String db_preplanpdf_version, Int32 db_firedept_id, Int32 db_preplanpdf_created_by, DateTime db_preplanpdf_created_dt, DateTime db_preplanpdf_lastmod_dt, String db_preplanpdf_isactive, String db_preplanpdf_isuploaded, String db_preplanpdf_status)
+        public virtual void Insert(Guid db_preplanpdf_srno, Guid db_preplanpdf_bldg_Id, String db_preplanpdf_title, String db_preplanpdf_type, double? db_preplanpdf_size, byte[] db_preplanpdf_pdf, String db_preplanpdf_version, Int32 db_firedept_id, Int32 db_preplanpdf_created_by, DateTime db_preplanpdf_created_dt, DateTime db_preplanpdf_lastmod_dt, String db_preplanpdf_isactive, String db_preplanpdf_isuploaded, String db_preplanpdf_status)
         {
             string Cmd = "INSERT INTO Tbl_PrePlan_PDF (db_preplanpdf_srno,db_preplanpdf_bldg_Id,db_preplanpdf_title,db_preplanpdf_type,db_preplanpdf_size,db_preplanpdf_pdf,db_preplanpdf_version,db_firedept_id,db_preplanpdf_created_by,db_preplanpdf_created_dt,db_preplanpdf_lastmod_dt,db_preplanpdf_isactive,db_preplanpdf_isuploaded,db_preplanpdf_status)";
             Cmd += " VALUES (@db_preplanpdf_srno, @db_preplanpdf_bldg_Id, @db_preplanpdf_title, @db_preplanpdf_type, @db_preplanpdf_size, @db_preplanpdf_pdf, @db_preplanpdf_version, @db_firedept_id, @db_preplanpdf_created_by, @db_preplanpdf_created_dt, @db_preplanpdf_lastmod_dt, @db_preplanpdf_isactive, @db_preplanpdf_isuploaded, @db_preplanpdf_status)";
@@ -131,7 +131,7 @@ namespace WelbeVo.BraraVex.DataAccess.Server
         /// Replaces every non-key column, created_by and created_dt included, for the given srno.
         /// Returns the affected-row count, where 0 means no match.
         /// </summary>
-        public virtual Int32 Update(Guid db_preplanpdf_srno, Guid db_preplanpdf_bldg_Id, String db_preplanpdf_title, String db_preplanpdf_type, double? db_preplanpdf_size, String db_preplanpdf_pdf, String db_preplanpdf_version, Int32 db_firedept_id, Int32 db_preplanpdf_created_by, DateTime db_preplanpdf_created_dt, DateTime db_preplanpdf_lastmod_dt, String db_preplanpdf_isactive, String db_preplanpdf_isuploaded, String db_preplanpdf_status)
+        public virtual Int32 Update(Guid db_preplanpdf_srno, Guid db_preplanpdf_bldg_Id, String db_preplanpdf_title, String db_preplanpdf_type, double? db_preplanpdf_size, byte[] db_preplanpdf_pdf, String db_preplanpdf_version, Int32 db_firedept_id, Int32 db_preplanpdf_created_by, DateTime db_preplanpdf_created_dt, DateTime db_preplanpdf_lastmod_dt, String db_preplanpdf_isactive, String db_preplanpdf_isuploaded, String db_preplanpdf_status)
         {
             string Cmd = "UPDATE Tbl_PrePlan_PDF SET db_preplanpdf_bldg_Id = @db_preplanpdf_bldg_Id, db_preplanpdf_title = @db_preplanpdf_title, db_preplanpdf_type = @db_preplanpdf_type, db_preplanpdf_size = @db_preplanpdf_size, db_preplanpdf_pdf = @db_preplanpdf_pdf, db_preplanpdf_version = @db_preplanpdf_version, db_firedept_id = @db_firedept_id, db_preplanpdf_created_by = @db_preplanpdf_created_by, db_preplanpdf_created_dt = @db_preplanpdf_created_dt, db_preplanpdf_lastmod_dt = @db_preplanpdf_lastmod_dt, db_preplanpdf_isactive = @db_preplanpdf_isactive, db_preplanpdf_isuploaded = @db_preplanpdf_isuploaded, db_preplanpdf_status = @db_preplanpdf_status";
             Cmd += " WHERE db_preplanpdf_srno = @db_preplanpdf_srno";

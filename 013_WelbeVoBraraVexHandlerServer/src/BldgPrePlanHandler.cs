@@ -4,7 +4,6 @@ using System.Data;
 using WelbeVo.DataAccess.Server;
 using WelbeVo.BraraVex.DataAccess.Server;
 using WelbeVo.BraraVex.DataObject.Server;
-using WelbeVo.BraraVex.DataObject.Server.Processes;
 using log4net;
 
 

@@ -104,15 +104,13 @@ namespace WelbeVo.BraraVex.Handler.Server
 		public virtual void Insert(PrePlanPDF item)
 		{
 			PrePlanPDFDataAccess target = new PrePlanPDFDataAccess();
-			// The arguments must match the parameter order of PrePlanPDFDataAccess.Insert. Note
-			// that the write passes db_preplanpdf_pdf, while the read mappers fill
-			// db_preplanpdf_pdf_byte.
-			target.Insert(item.db_preplanpdf_srno, item.db_preplanpdf_bldg_Id, item.db_preplanpdf_title, item.db_preplanpdf_type, item.db_preplanpdf_size, item.db_preplanpdf_pdf, item.db_preplanpdf_version, item.db_firedept_id, item.db_preplanpdf_created_by, item.db_preplanpdf_created_dt, item.db_preplanpdf_lastmod_dt, item.db_preplanpdf_isactive, item.db_preplanpdf_isuploaded, item.db_preplanpdf_status);
+			// The arguments must match the parameter order of PrePlanPDFDataAccess.Insert.
+			target.Insert(item.db_preplanpdf_srno, item.db_preplanpdf_bldg_Id, item.db_preplanpdf_title, item.db_preplanpdf_type, item.db_preplanpdf_size, item.db_preplanpdf_pdf_byte, item.db_preplanpdf_version, item.db_firedept_id, item.db_preplanpdf_created_by, item.db_preplanpdf_created_dt, item.db_preplanpdf_lastmod_dt, item.db_preplanpdf_isactive, item.db_preplanpdf_isuploaded, item.db_preplanpdf_status);
 		}
 		public virtual int Update(PrePlanPDF item)
 		{
 			PrePlanPDFDataAccess target = new PrePlanPDFDataAccess();
-			return target.Update(item.db_preplanpdf_srno, item.db_preplanpdf_bldg_Id, item.db_preplanpdf_title, item.db_preplanpdf_type, item.db_preplanpdf_size, item.db_preplanpdf_pdf, item.db_preplanpdf_version, item.db_firedept_id, item.db_preplanpdf_created_by, item.db_preplanpdf_created_dt, item.db_preplanpdf_lastmod_dt, item.db_preplanpdf_isactive, item.db_preplanpdf_isuploaded, item.db_preplanpdf_status);
+			return target.Update(item.db_preplanpdf_srno, item.db_preplanpdf_bldg_Id, item.db_preplanpdf_title, item.db_preplanpdf_type, item.db_preplanpdf_size, item.db_preplanpdf_pdf_byte, item.db_preplanpdf_version, item.db_firedept_id, item.db_preplanpdf_created_by, item.db_preplanpdf_created_dt, item.db_preplanpdf_lastmod_dt, item.db_preplanpdf_isactive, item.db_preplanpdf_isuploaded, item.db_preplanpdf_status);
 		}
 
 

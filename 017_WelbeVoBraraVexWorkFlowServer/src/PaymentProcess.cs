@@ -26,7 +26,7 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
 
         static PaymentProcess()
         {
-            config = ConfigurationManager.GetConfigSectionAsType<PaymentConfig>("PaymentProcess/PaymentConfig");
+            config = WelbeVo.Utility.ConfigurationManager.GetConfigSectionAsType<PaymentConfig>("PaymentProcess/PaymentConfig");
             log4net.Config.XmlConfigurator.Configure();
         }
 

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using WelbeVo.DataAccess.Server;
-using PassManiPulation;
+using Password;
 using ResidentialPrePlanDO;
 using WelbeVo.BraraVex.ResidentialPrePlan.DataObject.Common;
 using System.Collections;

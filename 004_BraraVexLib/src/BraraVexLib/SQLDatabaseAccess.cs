@@ -1,6 +1,6 @@
 using BraraVexLib;
 using System.Windows.Forms;
-using PassManiPulation;
+using Password;
 using Microsoft.Win32;
 
 namespace BraraVexLib
@@ -58,7 +58,13 @@ namespace BraraVexLib
 		Shift,
 		FireDepartment,
 		EquipmentType,
-		CustomFloorName
+		CustomFloorName,
+		// Names the pick-list code uses for lists above: each takes the value of the list it reads.
+		FireFighter = InspectingFirefighters,
+		AccountGroup = FireDept,
+		AppUser = Users,
+		SearchableList = DetectorsPresent,
+		AssignmentGroup = AutoExitPresent
 	}
 	/// <summary>
 	/// Numbered from 1 in declaration order, so APPUSERS is 1 and FIREDEPTATTACHMENTS is 32. Append
@@ -97,6 +103,39 @@ namespace BraraVexLib
 		BLDGTANKS,
 		BLDGATTACHMENTSEXT,
 		BUILDING_PLAN_EXT,
-		FIREDEPTATTACHMENTS
+		FIREDEPTATTACHMENTS,
+		// Names the sync code uses; each takes the value of its table above, as stored in db_tableId.
+		AppUser = APPUSERS,
+		FireDept = FIREDEPT,
+		FireFighter = FIREFIGHTER,
+		FireStation = FIRESTATION,
+		BuildingInfo = BLDGLOOKUP,
+		BldgInfo = BLDGLOOKUP,
+		BldgData = BLDGDTLS,
+		BldgAttach = BLDGATTACHMENTS,
+		BldgLayout = BLDGLAYOUT,
+		InspectionDistrict = INSPECTIONDIST,
+		ResponseDistrict = RESPONSEDIST,
+		RoleFunc = ROLEFUNCTION_ACCESS,
+		Role = ROLE_MASTER,
+		RoleMember = ROLE_MEMBERS,
+		BldgPlan = BUILDING_PLAN,
+		BuildingPlan = BUILDING_PLAN,
+		ComboboxItem = COMBOBOXITEMS,
+		Categories = CATEGORIES,
+		UserCategoriesAssn = USERCATEGORY,
+		Messages = MESSAGES,
+		PreplanPDF = PREPLANPDF,
+		ResOwner = RESOWNERS,
+		Question = QUESTIONS,
+		PreplanHeader = PREPLANHEADERS,
+		PreplanDetails = PREPLANDETAILS,
+		BldgDataExtended = BLDGDTLSEXT,
+		BldgInfoExtended = BLDGINFOEXT,
+		CommercialUser = COMMERCIALUSER,
+		BldgTanks = BLDGTANKS,
+		BldgAttachExtended = BLDGATTACHMENTSEXT,
+		BldgPlanExtended = BUILDING_PLAN_EXT,
+		FiredeptAttach = FIREDEPTATTACHMENTS
 	}	
 }

@@ -1,0 +1,26 @@
+// Stand-in for SQL Server Compact's SqlCeDataAdapter: fills DataSets through a SqlCeCommand.
+using System.Data.Common;
+
+namespace System.Data.SqlServerCe
+{
+    public sealed class SqlCeDataAdapter : DbDataAdapter
+    {
+        public SqlCeDataAdapter() { }
+
+        public SqlCeDataAdapter(SqlCeCommand selectCommand)
+        {
+            SelectCommand = selectCommand;
+        }
+
+        public SqlCeDataAdapter(string selectCommandText, SqlCeConnection selectConnection)
+        {
+            SelectCommand = new SqlCeCommand(selectCommandText, selectConnection);
+        }
+
+        public new SqlCeCommand SelectCommand
+        {
+            get { return (SqlCeCommand)base.SelectCommand; }
+            set { base.SelectCommand = value; }
+        }
+    }
+}
