@@ -1576,6 +1576,8 @@ namespace BraraVexDA
                     else DO.OccupancyID = dReader.GetString(index);
                     index++;
 
+                    if (dReader.IsDBNull(index)) DO.PreplanDate = DateTime.Parse("1/1/1900");
+                    else DO.PreplanDate = dReader.GetDateTime(index);
                     index++;
                     
                     if (dReader.IsDBNull(index)) DO.FireFighter = 0;
@@ -1618,10 +1620,6 @@ namespace BraraVexDA
                     index ++;
                     index ++;
                     index ++;
-
-                    if (dReader.IsDBNull(index)) DO.PreplanDate = DateTime.Parse("1/1/1900");
-                    else DO.PreplanDate = dReader.GetDateTime(index);
-                    index++;
 
                     if (dReader.IsDBNull(index)) DO.Isactive = "";
                     else DO.Isactive = dReader.GetString(index);

@@ -80,9 +80,8 @@ namespace BraraVexDA
 				
 				connection = DBHelper.getConnection();
 				dSet = DBHelper.ExecuteDataset(connection, sCommand, parameters);
-				// A query with no matching rows still yields one table, so Rows[0] throws on an
-				// empty result; that exception ends in the catch and the method returns null.
-				if(dSet.Tables.Count > 0)
+				// A query with no matching rows still yields one table; an empty result returns null.
+				if(dSet.Tables.Count > 0 && dSet.Tables[0].Rows.Count > 0)
 				{
 					logoFileDO = new PrePlanInspectionFileDO();
 					// Data and FileType stay unset when their columns are null, so callers must

@@ -58,6 +58,9 @@ namespace WelbeVo.DataAccess.Server
         /// </summary>
         public static int ExecuteStatementFromInlineSql(string sql, List<SqlParameter> parameters)
         {
+            ScopeConnection scope = ScopeConnection.Of(System.Transactions.Transaction.Current, ServerSideBaseDA.serverSideConnectionString);
+            if (scope != null)
+                return ExecuteNonQuery(scope.Transaction, CommandType.Text, sql, parameters.ToArray());
             return ExecuteNonQuery(ServerSideBaseDA.serverSideConnectionString, CommandType.Text, sql, parameters.ToArray());
         }
 
@@ -71,7 +74,10 @@ namespace WelbeVo.DataAccess.Server
         /// </summary>
         public static void GetProcessReaderFromInlineSql(string sql, List<SqlParameter> parameters, ProcessReader del)
         {
-            using (SqlDataReader reader = ExecuteReader(ServerSideBaseDA.serverSideConnectionString, CommandType.Text, sql, parameters.ToArray()))
+            ScopeConnection scope = ScopeConnection.Of(System.Transactions.Transaction.Current, ServerSideBaseDA.serverSideConnectionString);
+            using (SqlDataReader reader = scope != null
+                ? PrepareCommand(scope.Transaction.Connection, scope.Transaction, CommandType.Text, sql, parameters.ToArray()).ExecuteReader()
+                : ExecuteReader(ServerSideBaseDA.serverSideConnectionString, CommandType.Text, sql, parameters.ToArray()))
             {
                 while (reader.Read())
                     del(reader);
