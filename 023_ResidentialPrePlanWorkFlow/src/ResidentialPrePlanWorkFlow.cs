@@ -37,20 +37,20 @@ namespace ResidentialPrePlanWorkFlow
              
                 if (resOwner != null && resPrePlanHeaderDO != null)
                 {
-                    if (resPrePlanHeaderDO.Status.Equals("A", StringComparison.OrdinalIgnoreCase))
+                    if (resPrePlanHeaderDO.PrePlanStatus.Equals("A", StringComparison.OrdinalIgnoreCase))
                     {
                         file = System.Configuration.ConfigurationSettings.AppSettings["approvedFile"];
                     }
-                    else if (resPrePlanHeaderDO.Status.Equals("D", StringComparison.OrdinalIgnoreCase))
+                    else if (resPrePlanHeaderDO.PrePlanStatus.Equals("D", StringComparison.OrdinalIgnoreCase))
                     {
                         file = System.Configuration.ConfigurationSettings.AppSettings["rejectedFile"];
 
                     }
-                    else if (resPrePlanHeaderDO.Status.Equals("C", StringComparison.OrdinalIgnoreCase))
+                    else if (resPrePlanHeaderDO.PrePlanStatus.Equals("C", StringComparison.OrdinalIgnoreCase))
                     {
                         return "true";
                     }
-                    else if (resPrePlanHeaderDO.Status.Equals("N", StringComparison.OrdinalIgnoreCase))
+                    else if (resPrePlanHeaderDO.PrePlanStatus.Equals("N", StringComparison.OrdinalIgnoreCase))
                     {
                         file = System.Configuration.ConfigurationSettings.AppSettings["pendingFile"];
                     }
@@ -70,7 +70,7 @@ namespace ResidentialPrePlanWorkFlow
                         message = new MailMessage();
 
                         /// Pending Mails
-                        if (resPrePlanHeaderDO.Status.Equals("N", StringComparison.OrdinalIgnoreCase))
+                        if (resPrePlanHeaderDO.PrePlanStatus.Equals("N", StringComparison.OrdinalIgnoreCase))
                         {
 
 
@@ -235,7 +235,7 @@ namespace ResidentialPrePlanWorkFlow
             ArrayList keyword = new ArrayList();
             ArrayList values = new ArrayList();
             //for approved abstract	
-            if (resPrePlanHeaderDO.Status.Equals("A", StringComparison.OrdinalIgnoreCase))
+            if (resPrePlanHeaderDO.PrePlanStatus.Equals("A", StringComparison.OrdinalIgnoreCase))
             {
                 DataRow dr = dtAppUserInfo.Rows[0];
                 keyword.Add("<rofname>");
@@ -254,7 +254,7 @@ namespace ResidentialPrePlanWorkFlow
             }
 
                 //for rejected preplan
-            else if (resPrePlanHeaderDO.Status.Equals("D", StringComparison.OrdinalIgnoreCase))
+            else if (resPrePlanHeaderDO.PrePlanStatus.Equals("D", StringComparison.OrdinalIgnoreCase))
             {
 
                 DataRow dr = dtAppUserInfo.Rows[0];
@@ -273,7 +273,7 @@ namespace ResidentialPrePlanWorkFlow
                 values.Add(resPrePlanHeaderDO.AdminRemarks);
 
             }
-            else if (resPrePlanHeaderDO.Status.Equals("N", StringComparison.OrdinalIgnoreCase))
+            else if (resPrePlanHeaderDO.PrePlanStatus.Equals("N", StringComparison.OrdinalIgnoreCase))
             {
                 keyword.Add("<clerkfname>");
                 keyword.Add("<clerklname>");

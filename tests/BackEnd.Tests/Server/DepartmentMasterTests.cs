@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Text;
+using Password;
 using WelbeVo.BraraVex.DataObject.Server;
 using WelbeVo.BraraVex.Handler.Server;
 using Xunit;
@@ -18,7 +19,7 @@ namespace BackEnd.Tests.Server
             return new CommercialUsers
             {
                 db_firedept_id = department, db_bldginfo_bldg_Id = building, db_loginName = login, db_email = login + "@example.org",
-                db_pwd = "c2VjcmV0", db_firstname = "Dana", db_lastname = "Owens", db_isactive = "Y", db_isvalidated = validated,
+                db_pwd = (string)new PassBase64().passEncrypted("secret"), db_firstname = "Dana", db_lastname = "Owens", db_isactive = "Y", db_isvalidated = validated,
                 db_created_by = 1, db_created_dt = Now, db_lastmod_by = 1, db_lastmod_dt = Now
             };
         }
@@ -77,10 +78,11 @@ namespace BackEnd.Tests.Server
             Assert.Null(owners.GetBydb_fireDeptId_loginNameActive(7012, "owner7012"));
 
             CommercialUsers owner = owners.GetBydb_fireDeptId_loginName(7012, "owner7012");
+            string password = owner.db_pwd;
             owner.db_isvalidated = "Y";
             owner.db_pwd = null;
             Assert.Equal(1, owners.UpdateNoPasssword(owner));
-            Assert.Equal("c2VjcmV0", owners.GetBydb_fireDeptId_loginNameActive(7012, "owner7012").db_pwd);
+            Assert.Equal(password, owners.GetBydb_fireDeptId_loginNameActive(7012, "owner7012").db_pwd);
         }
 
         [Fact]

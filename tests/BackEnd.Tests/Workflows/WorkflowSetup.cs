@@ -84,7 +84,11 @@ namespace BackEnd.Tests.Workflows
             int department = info.db_bldginfo_firedept_id;
             DateTime now = Department.Now;
             Info = info;
-            InfoExtended = new BldgInfoExtended { db_bldginfo_bldg_Id = id, CorpName = "Hardware Inc", db_firedept_id = department, db_created_dt = now };
+            InfoExtended = new BldgInfoExtended
+            {
+                db_bldginfo_bldg_Id = id, CorpName = "Hardware Inc", db_mailing_addr_no = "12", db_mailing_street_pfx = 0, db_mailing_street_name = "Main",
+                db_mailing_street_type = 0, db_mailing_state = 0, db_firedept_id = department, db_created_dt = now
+            };
             Details = new BldgDtls { db_bldgDtls_bldg_Id = id, db_bldgDtls_Keyholder_Name = keyholder, db_bldgDtls_firedept_id = department, db_bldgDtls_created_dt = now };
             DetailsExtended = new BldgDtlsExtended { db_bldginfo_bldg_Id = id, KeyholderEmail = "keys@localhost", db_firedept_id = department, db_created_dt = now };
             Layout = new BldgLayout { db_bldginfo_bldg_Id = id, db_bldg_layout_knox_box = "Front door", db_bldg_layout_firedept_id = department, db_bldg_layout_created_dt = now };
