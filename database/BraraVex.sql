@@ -3,6 +3,8 @@
 -- Names are spelled as the code's readers spell them; the code mixes case, so the database needs a
 -- case-insensitive collation (SQL Server's default). Load it with the SQL Server stand-in's script
 -- mode (see the README).
+-- Tbl_Res_Owners.db_pwd is nvarchar: 020 stores 010 PassManipulation codes there, characters up to
+-- U+00E0 that code page 1252 does not all hold.
 
 CREATE TABLE Tbl_App_Users (
     db_app_user_id int NOT NULL PRIMARY KEY,
@@ -860,7 +862,7 @@ CREATE TABLE Tbl_Res_Owners (
     db_owner_id int NOT NULL PRIMARY KEY,
     db_firedept_id int NOT NULL,
     db_email varchar(255) NULL,
-    db_pwd varchar(255) NULL,
+    db_pwd nvarchar(255) NULL,
     db_firstname varchar(255) NULL,
     db_midname varchar(255) NULL,
     db_lastname varchar(255) NULL,

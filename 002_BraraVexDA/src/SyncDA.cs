@@ -535,9 +535,7 @@ namespace BraraVexDA
                 case Tables.PreplanPDF:
                     {
                         #region
-                        // Unlike the other tables, this lookup filters on the building id, not on
-                        // the serial number it returns.
-                        spGet = "SELECT db_preplanpdf_srno, db_preplanpdf_lastmod_dt FROM Tbl_PrePlan_PDF WHERE db_preplanpdf_bldg_Id = @Id";
+                        spGet = "SELECT db_preplanpdf_srno, db_preplanpdf_lastmod_dt FROM Tbl_PrePlan_PDF WHERE db_preplanpdf_srno = @Id";
 
                         spIns = "INSERT INTO Tbl_PrePlan_PDF " +
                         "VALUES (@db_preplanpdf_srno, @db_preplanpdf_bldg_Id, @db_preplanpdf_title, @db_preplanpdf_type, @db_preplanpdf_size, @db_preplanpdf_pdf, @db_preplanpdf_version, @db_firedept_id, " +
@@ -615,11 +613,11 @@ namespace BraraVexDA
                         "VALUES (@id, @firedept_id, @db_question, @db_sequence, " +
                         "@created_by, @created_dt, @lastmod_by, @lastmod_dt, @isactive, @isuploaded, @Status)";
 
-                        spUpdate = "UPDATE tbl_questions SET db_question_id = @Id, db_firedept_id = @firedept_id, db_question = @question, " +
-                        "db_sequence = @sequence, db_created_by = @created_by, db_created_dt = @created_dt, " +
+                        spUpdate = "UPDATE tbl_questions SET db_question_id = @Id, db_firedept_id = @firedept_id, db_question = @db_question, " +
+                        "db_sequence = @db_sequence, db_created_by = @created_by, db_created_dt = @created_dt, " +
                         "db_lastmod_by = @lastmod_by, db_lastmod_dt = @lastmod_dt, db_isactive = @isactive, " +
                         "db_isuploaded = @isuploaded, db_status = @Status " +
-                        "WHERE db_app_user_id = @Id";
+                        "WHERE db_question_id = @Id";
                         GetParams = ParamDA.GetQuestionParameters;
                         break;
                         #endregion

@@ -43,8 +43,7 @@ namespace WelbeVo.BraraVex.ResidentialPrePlan.DataAccess.Client
                         // Each row gets its own object so list entries do not share state.
                         objResPrePlanDetailsDO = new ResPrePlanDetailsDO();
                         
-                        if (dsResPrePlanDetails.Tables[0].Rows[i]["db_sequence"] != null)
-                            objResPrePlanDetailsDO.OwnerId = Convert.ToInt32(dsResPrePlanDetails.Tables[0].Rows[i]["db_sequence"]);
+                        objResPrePlanDetailsDO.OwnerId = intOwnerID;
 
                         if (dsResPrePlanDetails.Tables[0].Rows[i]["db_question"] != null)
                             objResPrePlanDetailsDO.Question = dsResPrePlanDetails.Tables[0].Rows[i]["db_question"].ToString();

@@ -110,7 +110,7 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
                     bldgLayout.db_bldg_layout_isactive = "Y";
                     bldgLayout.db_bldg_layout_isuploaded = "Y";
                     bldgLayout.db_bldg_layout_status = "A";
-                    bldgLayout.db_bldg_layout_created_dt = bldgDtlsExtended.db_lastmod_dt;
+                    bldgLayout.db_bldg_layout_created_dt = bldgLayout.db_bldg_layout_lastmod_dt;
                     objBldgLayoutHandler.Insert(bldgLayout);
                 }
                 else

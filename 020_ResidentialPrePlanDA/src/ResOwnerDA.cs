@@ -433,7 +433,7 @@ namespace ResidentialPrePlanDA
                         parametersPassword[0].Value = OwnerID;
                         parametersPassword[1] = new SqlParameter("@db_firedept_id", SqlDbType.Int);
                         parametersPassword[1].Value = objWebUserDO.FireDeptID;
-                        parametersPassword[2] = new SqlParameter("@db_pwd", SqlDbType.VarChar);
+                        parametersPassword[2] = new SqlParameter("@db_pwd", SqlDbType.NVarChar);
                         parametersPassword[2].Value = EncryptedPassword;
                         parametersPassword[3] = new SqlParameter("@db_lastmod_by", SqlDbType.Int);
                         parametersPassword[3].Value = objWebUserDO.UserID;

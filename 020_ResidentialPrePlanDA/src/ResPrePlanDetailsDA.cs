@@ -212,9 +212,7 @@ order by  Tbl_Questions.db_sequence";
             {
                 param[0] = new SqlParameter("@db_owner_id", SqlDbType.Int);
                 param[0].Value = OwnerID;
-                // This parameter name has a trailing space, which differs from the @db_firedept_id
-                // used in the query text.
-                param[1] = new SqlParameter("@db_firedept_id ", SqlDbType.Int);
+                param[1] = new SqlParameter("@db_firedept_id", SqlDbType.Int);
                 param[1].Value = FireDeptID;
                 sqlCon = new SqlConnection(serverSideConnectionString);
                 sqlCon.Open();
@@ -234,6 +232,7 @@ order by  Tbl_Questions.db_sequence";
                     // The reader is read by column position, so these indexes must match the
                     // SELECT list order: question id, yes/no, comment, question text.
                     objPrePlanDet.QuestionId = Convert.ToInt32(dr[0]);
+                    objPrePlanDet.OwnerId = OwnerID;
                     objPrePlanDet.YesNo = Convert.ToString(dr[1]);
                     objPrePlanDet.Comment = Convert.ToString(dr[2]);
                     objPrePlanDet.Question = Convert.ToString(dr[3]);

@@ -104,7 +104,7 @@ namespace ResidentialPrePlanDA
 			{						
 				
 				param[0] = new SqlParameter("@db_LoginName",LoginName);
-				param[1] = new SqlParameter("@db_firedept_id ",FireDeptID);
+				param[1] = new SqlParameter("@db_firedept_id",FireDeptID);
 										
 				Conn = new SqlConnection(serverSideConnectionString);
 
@@ -148,7 +148,7 @@ namespace ResidentialPrePlanDA
 			try
 			{
 				param[0] = new SqlParameter("@db_LoginName",LoginName);
-				param[1] = new SqlParameter("@db_firedept_id ",FireDeptID);
+				param[1] = new SqlParameter("@db_firedept_id",FireDeptID);
 
 				Conn = new SqlConnection(serverSideConnectionString);
 				Conn.Open();
@@ -278,7 +278,7 @@ namespace ResidentialPrePlanDA
 				param[1] = new SqlParameter("@db_firedept_id",SqlDbType.Int);
 				param[1].Value =FireDeptID;
 				
-				param[2] = new SqlParameter("@db_pwd",SqlDbType.VarChar);
+				param[2] = new SqlParameter("@db_pwd",SqlDbType.NVarChar);
 				param[2].Value=pass;
 				
 				param[3] = new SqlParameter("@db_lastmod_by",SqlDbType.Int);
@@ -536,7 +536,7 @@ namespace ResidentialPrePlanDA
 			SqlConnection Conn =null;						
 			try
 			{
-				param[0] = new SqlParameter("@db_firedept_id ",SqlDbType.Int);
+				param[0] = new SqlParameter("@db_firedept_id",SqlDbType.Int);
 				param[0].Value = FireDeptID;
 
 				Conn = new SqlConnection(serverSideConnectionString);

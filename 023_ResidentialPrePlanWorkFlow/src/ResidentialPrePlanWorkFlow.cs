@@ -209,12 +209,12 @@ namespace ResidentialPrePlanWorkFlow
                                 RPPLoggerr.LogMessage("Error: -Mail Delivery Failed: The email address of the receiver is missing.");
                         }
                     }
-                }
-                else
-                {
-                    RPPLoggerr.LogMessage("Error: -Template File,  " + file + " Is Missing... ");
+                    else
+                    {
+                        RPPLoggerr.LogMessage("Error: -Template File,  " + file + " Is Missing... ");
 
-                    return "false";
+                        return "false";
+                    }
                 }
             }
             catch (Exception exp)

@@ -86,8 +86,13 @@ namespace BackEnd.Tests.Client
         public void C6_CountsTheActivePdfsOfABuilding()
         {
             Guid id = AddBuilding("Arena", "Elm", 83);
-            LocalDatabase.Execute("INSERT INTO Tbl_PrePlan_PDF (db_preplanpdf_srno, db_preplanpdf_bldg_Id, db_firedept_id, db_preplanpdf_isactive) VALUES (@p0, @p1, 83, 'Y')", Guid.NewGuid(), id);
-            LocalDatabase.Execute("INSERT INTO Tbl_PrePlan_PDF (db_preplanpdf_srno, db_preplanpdf_bldg_Id, db_firedept_id, db_preplanpdf_isactive) VALUES (@p0, @p1, 83, 'N')", Guid.NewGuid(), id);
+            Guid first = Guid.NewGuid(), second = Guid.NewGuid();
+            var made = new DateTime(2024, 2, 1);
+            SyncHandler.SynchronizeAccess(Tables.PreplanPDF, LocalDatabase.ServerRows("Tbl_PrePlan_PDF",
+                new object[] { first, id, "Pre-plan", "pdf", 2.0, new byte[] { 37, 80 }, "1", 83, 1, made, made, "Y", "Y", "A" },
+                new object[] { second, id, "Pre-plan", "pdf", 2.0, new byte[] { 37, 80 }, "2", 83, 1, made, made, "Y", "Y", "A" }));
+            SyncHandler.SynchronizeAccess(Tables.PreplanPDF, LocalDatabase.ServerRows("Tbl_PrePlan_PDF",
+                new object[] { first, id, "Pre-plan", "pdf", 2.0, new byte[] { 37, 80 }, "1", 83, 1, made, made.AddDays(1), "N", "Y", "M" }));
 
             Assert.Equal(2, new PrePlanPDFHandler().GetPrePlanPDFCount(id, 83));
         }

@@ -69,7 +69,7 @@ namespace BackEnd.Tests.Client
         public void C3_StatesAndPickLists()
         {
             LocalDatabase.Execute("INSERT INTO Tbl_State_Master (db_state_id, db_state_name) VALUES (5, 'California')");
-            Assert.Equal("California", new StateHandler().GetAllStates().Rows[1]["StateName"]);
+            Assert.Contains("California", Column(new StateHandler().GetAllStates(), "StateName"));
 
             var fields = new FieldValuesHandler();
             fields.InsertFieldValue(0, new FieldValuesDO { SerialNo = 601, ComboId = (int)Combo.RoofType, ItemName = " Flat ", SequenceNo = 2, FireDept = 60, LastModifiedBy = 1 });

@@ -55,6 +55,19 @@ namespace BackEnd.Tests.Client
             try { DBHelper.ExecuteNonQuery(connection, sql, parameters); }
             finally { DBHelper.CloseConnection(connection); }
         }
+        // Rows as the server hands them to the sync: the columns of the local table, in its order.
+        public static System.Data.DataTable ServerRows(string table, params object[][] rows)
+        {
+            var connection = DBHelper.getConnection();
+            try
+            {
+                System.Data.DataTable server = DBHelper.ExecuteDataset(connection, "SELECT * FROM " + table + " WHERE 1 = 0").Tables[0];
+                foreach (object[] row in rows)
+                    server.Rows.Add(row);
+                return server;
+            }
+            finally { DBHelper.CloseConnection(connection); }
+        }
     }
 
     [CollectionDefinition("LocalDatabase")]

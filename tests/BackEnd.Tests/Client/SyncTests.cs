@@ -11,21 +11,9 @@ namespace BackEnd.Tests.Client
     [Collection("LocalDatabase")]
     public class SyncTests
     {
-        // Fire fighter rows as the server sends them, in the column order of Tbl_FireFighter_Master.
-        static DataTable ServerFireFighters(params object[][] rows)
+        static object[] FireFighter(int id, int department, string lastName, DateTime modified)
         {
-            var table = new DataTable();
-            foreach (string column in new[] { "id", "firestat", "firedept", "fname", "lname", "seq", "created_by", "created_dt", "lastmod_by", "lastmod_dt", "isactive", "isuploaded", "status" })
-                table.Columns.Add(column, column == "fname" || column == "lname" || column.StartsWith("is") || column == "status" ? typeof(string)
-                    : column.EndsWith("_dt") ? typeof(DateTime) : typeof(int));
-            foreach (object[] row in rows)
-                table.Rows.Add(row);
-            return table;
-        }
-
-        static object[] FireFighter(int id, string lastName, DateTime modified)
-        {
-            return new object[] { id, 1, 100, "Jo", lastName, 1, 1, modified, 1, modified, "Y", "N", "A" };
+            return new object[] { id, 1, department, "Jo", lastName, 1, 1, modified, 1, modified, "Y", "N", "A" };
         }
 
         [Fact]
@@ -43,8 +31,8 @@ namespace BackEnd.Tests.Client
             SyncHandler.UpdateStatus(Tables.BldgInfo, building.ToString(), synced.ToString());
             Assert.Null(SyncHandler.GetAccessRowsForSync(Tables.BldgInfo, 100));
 
-            SyncHandler.SynchronizeAccess(Tables.FireFighter, ServerFireFighters(FireFighter(1001, "Ray", synced)));
-            SyncHandler.SynchronizeAccess(Tables.FireFighter, ServerFireFighters(FireFighter(1001, "Ray-Cole", synced.AddHours(1))));
+            SyncHandler.SynchronizeAccess(Tables.FireFighter, LocalDatabase.ServerRows("Tbl_FireFighter_Master", FireFighter(1001, 100, "Ray", synced)));
+            SyncHandler.SynchronizeAccess(Tables.FireFighter, LocalDatabase.ServerRows("Tbl_FireFighter_Master", FireFighter(1001, 100, "Ray-Cole", synced.AddHours(1))));
             Assert.Equal("Ray-Cole", new FireFighterHandler().GetFireFighterInfo(1001).LastName);
             Assert.Null(SyncHandler.GetAccessRowsForSync(Tables.FireFighter, 100));
 
@@ -58,9 +46,9 @@ namespace BackEnd.Tests.Client
         public void C8_KeepsALocalRowThatIsNewerThanTheServers()
         {
             var modified = new DateTime(2024, 4, 1);
-            SyncHandler.SynchronizeAccess(Tables.FireFighter, ServerFireFighters(FireFighter(1002, "Local", modified)));
+            SyncHandler.SynchronizeAccess(Tables.FireFighter, LocalDatabase.ServerRows("Tbl_FireFighter_Master", FireFighter(1002, 101, "Local", modified)));
 
-            SyncHandler.SynchronizeAccess(Tables.FireFighter, ServerFireFighters(FireFighter(1002, "Older", modified.AddDays(-1))));
+            SyncHandler.SynchronizeAccess(Tables.FireFighter, LocalDatabase.ServerRows("Tbl_FireFighter_Master", FireFighter(1002, 101, "Older", modified.AddDays(-1))));
 
             Assert.Equal("Local", new FireFighterHandler().GetFireFighterInfo(1002).LastName);
         }

@@ -1,3 +1,4 @@
+using System;
 using ResidentialPrePlanDO;
 using ResidentialPrePlanHandler;
 using Xunit;
@@ -17,12 +18,13 @@ namespace BackEnd.Tests.Portal
             int ownerId = PortalData.Register("ann9101@example.org", 9101);
             var users = new WebUserHandler();
 
+            Func<string, bool> logsIn = password => users.IsResidentOwner("ann9101@example.org", 9101)
+                && users.GetResidentUserInfo("ann9101@example.org", 9101).Password == password;
+
             Assert.True(new ResidentialOwnerHandler().IsLoginNameExists("ann9101@example.org"));
-            Assert.True(users.IsResidentOwner("ann9101@example.org", 9101));
-            WebUserDO login = users.GetResidentUserInfo("ann9101@example.org", 9101);
-            Assert.Equal(ownerId, login.UserID);
-            Assert.Equal("secret", login.Password);
-            Assert.NotEqual("wrong", login.Password);
+            Assert.True(logsIn("secret"));
+            Assert.False(logsIn("wrong"));
+            Assert.Equal(ownerId, users.GetResidentUserInfo("ann9101@example.org", 9101).UserID);
             Assert.Equal(9101, users.GetFireDeptID("ann9101@example.org"));
             Assert.Equal("Ohio", users.GetStateFromFireDept(9101));
 

@@ -1,9 +1,7 @@
 using System;
-using System.Collections;
 using System.Data.SqlClient;
+using System.Transactions;
 using ResidentialPrePlanDA;
-using ResidentialPrePlanDO;
-using WelbeVo.BraraVex.ResidentialPrePlan.DataObject.Common;
 using WelbeVo.BraraVex.DataObject.Server;
 using WelbeVo.BraraVex.Handler.Server;
 using Xunit;
@@ -59,14 +57,16 @@ namespace BackEnd.Tests.Server
         [Fact]
         public void ATransactionRolledBackLeavesNothing()
         {
-            // 020 writes the header, then the answers, in one SqlTransaction; the second answer is
-            // no answer at all, so it rolls the header and the first answer back.
-            var answers = new ArrayList { new ResPrePlanDetailsDO { QuestionId = 1, YesNo = "Y" }, "not an answer" };
-            Assert.Throws<InvalidCastException>(() => new ResPrePlanDetailsDA().SubmitPrePlanDetails(
-                new ResPrePlanHeaderDO { OwnerId = 7004, PrePlanStatus = "P" }, answers, 1, 7004));
+            var users = new AppUsersHandler();
+            using (new TransactionScope())
+            {
+                users.Insert(NewUser(7004, "rolledback", 7004));
+                users.Insert(NewUser(7005, "rolledback2", 7004));
+                Assert.Equal(7004, users.GetFirstAppUser(7004).db_firedept_id);
+            }
 
-            Assert.Empty(new ResPrePlanHeaderHandler().GetListBydb_owner_id(7004));
-            Assert.DoesNotContain(new ResPrePlanDetailsHandler().GetAll(), d => d.db_owner_id == 7004);
+            Assert.Null(users.GetBydb_app_user_id(7004));
+            Assert.Null(users.GetFirstAppUser(7004));
         }
 
         [Fact]

@@ -68,5 +68,27 @@ namespace BackEnd.Tests.Server
             BldgInfo conflict = Assert.Single(buildings.GetBldgConflicts(7040, null));
             Assert.Equal(new object[] { 2, "12", "HARBOR" }, new object[] { conflict.Duplicates, conflict.db_bldginfo_addr_no, conflict.db_bldginfo_street_name });
         }
+
+        [Fact]
+        public void TheDuplicateCheckMatchesTheWholeAddressWithBlankPartsAsNull()
+        {
+            var buildings = new BldgInfoHandler();
+            buildings.Insert(NewBuilding(7041, "Quay Store", "3", "Quay"));
+
+            Assert.Single(buildings.GetBuildingsByAddress(NewBuilding(7041, "Quay Store", "3", "Quay"), 2024));
+            BldgInfo onAnAvenue = NewBuilding(7041, "Quay Store", "3", "Quay");
+            onAnAvenue.db_bldginfo_street_type = 2;
+            Assert.Empty(buildings.GetBuildingsByAddress(onAnAvenue, 2024));
+        }
+
+        [Fact]
+        public void ASearchTakesANameWithAQuoteAsText()
+        {
+            var buildings = new BldgInfoHandler();
+            buildings.Insert(NewBuilding(7042, "O'Neil's Bakery", "5", "Main"));
+            buildings.Insert(NewBuilding(7042, "Oak Bakery", "5", "Main"));
+
+            Assert.Equal("O'Neil's Bakery", Assert.Single(buildings.GetAllPrePlans(7042, buildings.ParseFilter("O'Neil", ""))).db_bldginfo_bldg_name);
+        }
     }
 }

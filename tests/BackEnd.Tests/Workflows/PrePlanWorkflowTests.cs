@@ -39,6 +39,7 @@ namespace BackEnd.Tests.Workflows
             CommercialUsers owner = department.Register("owner@localhost", out building);
             Department.AddYear(building.db_bldginfo_bldg_Id, "A", "A");
             var sections = new PrePlanSections(building, "Sam Keys");
+            sections.AttachSitePlan();
 
             Submit(owner, sections);
 
@@ -58,6 +59,7 @@ namespace BackEnd.Tests.Workflows
             BldgInfo building;
             CommercialUsers owner = department.Register("owner@localhost", out building);
             var sections = new PrePlanSections(building, "Sam Keys");
+            sections.AttachSitePlan();
             Submit(owner, sections);
             mail.Clear();
 
@@ -84,7 +86,6 @@ namespace BackEnd.Tests.Workflows
             BldgInfo building;
             department.Register("no address", out building);
             var sections = new PrePlanSections(building, "Sam Keys");
-            sections.Attachments.Clear();
 
             Approve(sections, department);
 

@@ -15,8 +15,10 @@ namespace BackEnd.Tests.Workflows
     [Collection("SqlServer")]
     public class WorkflowRuleTests
     {
+        // The log file of the app config's log4net section, configured as RPPLoggerr and PaymentProcess do.
         private static string LogText()
         {
+            log4net.Config.XmlConfigurator.Configure();
             string file = LogManager.GetRepository().GetAppenders().OfType<FileAppender>().Single().File;
             using (var reader = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
                 return reader.ReadToEnd();
@@ -27,10 +29,11 @@ namespace BackEnd.Tests.Workflows
         {
             var building = new BldgInfo { db_bldginfo_bldg_name = "Undelivered Hall", db_bldginfo_city = "Springfield" };
             var owner = new CommercialUsers { db_firstname = "Pat", db_lastname = "Owner", db_email = "owner@localhost" };
+            int logged = LogText().Length;
 
             new CPPRegistrationWorkFlow().SendRegistEmail(building, owner);
 
-            string log = LogText();
+            string log = LogText().Substring(logged);
             Assert.Contains("ResidentialPrePlanWorkFlow.RPPLoggerr", log);
             Assert.Contains("SmtpException", log);
         }

@@ -64,8 +64,8 @@ namespace BackEnd.Tests.Workflows
         }
     }
 
-    // The sections of a pre-plan as the owner's site submits them for a registered building, with one
-    // attachment staged through FileUploadHandler.
+    // The sections of a pre-plan as the owner's site submits them for a registered building, and a site
+    // plan staged through FileUploadHandler to attach.
     internal sealed class PrePlanSections
     {
         public static readonly byte[] SitePlan = Encoding.ASCII.GetBytes("hydrant at the north gate");
@@ -75,7 +75,7 @@ namespace BackEnd.Tests.Workflows
         public readonly BldgDtls Details;
         public readonly BldgDtlsExtended DetailsExtended;
         public readonly BldgLayout Layout;
-        public readonly BldgAttachments Attachment;
+        public BldgAttachments Attachment;
         public readonly Hashtable Attachments = new Hashtable();
 
         public PrePlanSections(BldgInfo info, string keyholder)
@@ -92,10 +92,14 @@ namespace BackEnd.Tests.Workflows
             Details = new BldgDtls { db_bldgDtls_bldg_Id = id, db_bldgDtls_Keyholder_Name = keyholder, db_bldgDtls_firedept_id = department, db_bldgDtls_created_dt = now };
             DetailsExtended = new BldgDtlsExtended { db_bldginfo_bldg_Id = id, KeyholderEmail = "keys@localhost", db_firedept_id = department, db_created_dt = now };
             Layout = new BldgLayout { db_bldginfo_bldg_Id = id, db_bldg_layout_knox_box = "Front door", db_bldg_layout_firedept_id = department, db_bldg_layout_created_dt = now };
+        }
+
+        public void AttachSitePlan()
+        {
             Attachment = new BldgAttachments
             {
-                db_bldginfo_bldg_Id = id, db_firedept_id = department, db_bldgAttach_doc_title = "Site plan", db_bldgAttach_file_name = "plan.txt",
-                db_bldgAttach_file_path = new FileUploadHandler().SaveFile("plan.txt", SitePlan)
+                db_bldginfo_bldg_Id = Info.db_bldginfo_bldg_Id, db_firedept_id = Info.db_bldginfo_firedept_id, db_bldgAttach_doc_title = "Site plan",
+                db_bldgAttach_file_name = "plan.txt", db_bldgAttach_file_path = new FileUploadHandler().SaveFile("plan.txt", SitePlan)
             };
             Attachments.Add("plan", Attachment);
         }
