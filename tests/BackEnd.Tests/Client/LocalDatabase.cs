@@ -44,8 +44,8 @@ namespace BackEnd.Tests.Client
             File.Delete(dataFile);
         }
 
-        // Rows that only the server sync brings to a client (states, functions, owners), put in
-        // place for a test.
+        // Rows that only the server sync brings to a client (states, functions, departments), put
+        // in place for a test.
         public static void Execute(string sql, params object[] values)
         {
             var parameters = new System.Data.SqlServerCe.SqlCeParameter[values.Length];
@@ -55,6 +55,7 @@ namespace BackEnd.Tests.Client
             try { DBHelper.ExecuteNonQuery(connection, sql, parameters); }
             finally { DBHelper.CloseConnection(connection); }
         }
+
         // Rows as the server hands them to the sync: the columns of the local table, in its order.
         public static System.Data.DataTable ServerRows(string table, params object[][] rows)
         {

@@ -20,7 +20,6 @@ namespace BackEnd.Tests.Portal
         public void R2_TheOwnerAnswersTheQuestionsAndTheDepartmentApprovesThePrePlan()
         {
             PortalData.AddDepartment(9111, "Ohio");
-            PortalData.AddClerk(9111, 9111, true);
             PortalData.AddQuestion(911102, 9111, 2, "Are there pets?");
             PortalData.AddQuestion(911101, 9111, 1, "Is there a basement?");
             int ownerId = PortalData.Register("ed9111@example.org", 9111);
@@ -46,13 +45,13 @@ namespace BackEnd.Tests.Portal
 
             header.PrePlanStatus = PrePlanHeaderPrePlanStatus.Approved;
             header.AdminRemarks = "Looks complete";
-            headers.UpdatePrePlanStatus(header, 9111, 'Y', 9111, 'N');
+            details.UpdatePrePlanDetails(header, answers, 9111, 9111, 'Y');
             Assert.Empty(process.GetAllPendingPlans(9111));
             Assert.Equal(ownerId, Assert.Single(process.GetAllApprovedPlans("Springfield", 9111)).ResOwner.db_owner_id);
             Assert.Single(process.GetAllApprovedPlans(ownerId, 9111));
             DataRow comments = headers.getCommentData(ownerId, 9111).Rows[0];
             Assert.Equal("Looks complete", comments["db_remarks"]);
-            Assert.NotEqual("", comments["db_submission_dt"]);
+            Assert.NotEmpty((string)comments["db_submission_dt"]);
 
             headers.UpdatePrePlanStatus(ownerId, 9111);
             Assert.Equal(PrePlanHeaderPrePlanStatus.ApprovedAndOwnerChanged, headers.GetPrePlanHeaderInfo(ownerId).PrePlanStatus);
@@ -76,14 +75,12 @@ namespace BackEnd.Tests.Portal
         public void AClerkSubmittingForAnOwnerStartsTheSubmissionHistory()
         {
             PortalData.AddDepartment(9113, "Ohio");
-            PortalData.AddClerk(9113, 9113, true);
-            PortalData.AddQuestion(911301, 9113, 1, "Is there a basement?");
             int ownerId = PortalData.Register("gil9113@example.org", 9113, 'Y', 9113);
             var answers = new ArrayList { new ResPrePlanDetailsDO { QuestionId = 911301, YesNo = "N", Comment = "" } };
             var header = new ResPrePlanHeaderDO { OwnerId = ownerId, PrePlanStatus = PrePlanHeaderPrePlanStatus.New, ResOwnerRemarks = "" };
 
             new ResPrePlanDetailsHandler().SubmitPrePlanDetails(header, answers, 9113, 9113, "Admin");
-            Assert.NotEqual("", new ResPrePlanHeaderHandler().getCommentData(ownerId, 9113).Rows[0]["db_submission_dt"]);
+            Assert.NotEmpty((string)new ResPrePlanHeaderHandler().getCommentData(ownerId, 9113).Rows[0]["db_submission_dt"]);
         }
 
         [Fact]

@@ -17,7 +17,6 @@ namespace BackEnd.Tests.Portal
             PortalData.AddClerk(9101, 9101, true);
             int ownerId = PortalData.Register("ann9101@example.org", 9101);
             var users = new WebUserHandler();
-
             Func<string, bool> logsIn = password => users.IsResidentOwner("ann9101@example.org", 9101)
                 && users.GetResidentUserInfo("ann9101@example.org", 9101).Password == password;
 
