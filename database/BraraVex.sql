@@ -3,8 +3,8 @@
 -- Names are spelled as the code's readers spell them; the code mixes case, so the database needs a
 -- case-insensitive collation (SQL Server's default). Load it with the SQL Server stand-in's script
 -- mode (see the README).
--- Tbl_Res_Owners.db_pwd is nvarchar: 020 stores 010 PassManipulation codes there, characters up to
--- U+00E0 that code page 1252 does not all hold.
+-- The password columns are nvarchar: 010 PassManipulation codes hold characters up to U+00E0 that
+-- code page 1252 does not all hold.
 
 CREATE TABLE Tbl_App_Users (
     db_app_user_id int NOT NULL PRIMARY KEY,
@@ -13,7 +13,7 @@ CREATE TABLE Tbl_App_Users (
     db_app_login_name varchar(255) NULL,
     db_app_user_fname varchar(255) NULL,
     db_app_user_lname varchar(255) NULL,
-    db_app_user_pwd varchar(255) NULL,
+    db_app_user_pwd nvarchar(255) NULL,
     db_app_user_title varchar(255) NULL,
     db_app_user_phone varchar(255) NULL,
     db_app_user_ext varchar(255) NULL,
@@ -766,7 +766,7 @@ CREATE TABLE CommercialUsers (
     db_bldginfo_bldg_Id uniqueidentifier NOT NULL,
     db_loginName varchar(255) NULL,
     db_email varchar(255) NULL,
-    db_pwd varchar(255) NULL,
+    db_pwd nvarchar(255) NULL,
     db_firstname varchar(255) NULL,
     db_midname varchar(255) NULL,
     db_lastname varchar(255) NULL,
