@@ -47,19 +47,16 @@ namespace ResidentialPrePlanDA
         public void UpdatePrePlanStatus(ResPrePlanHeaderDO objHeaderDO, int FireDeptID, char IsApproved, int UserID, char IsDeactivate)
         {
             List<SqlParameter> prmList = new List<SqlParameter>();
-            SqlConnection conn = null;
-            try
-            {
-                prmList.Add(DBHelper.GetSqlParameter<Int32>("db_owner_id", objHeaderDO.OwnerId));
-                prmList.Add(DBHelper.GetSqlParameter<Int32>("db_firedept_id", FireDeptID));
-                prmList.Add(DBHelper.GetSqlParameter<String>("db_preplan_staus", objHeaderDO.PrePlanStatus));
-                prmList.Add(DBHelper.GetSqlParameter<String>("db_remarks", objHeaderDO.AdminRemarks));
-                prmList.Add(DBHelper.GetSqlParameter<Int32>("db_lastmod_by", UserID));
-                prmList.Add(DBHelper.GetSqlParameter<DateTime>("db_lastmod_dt", DateTime.Now));
-                prmList.Add(DBHelper.GetSqlParameter<Char>("db_isApproved", IsApproved));
-                prmList.Add(DBHelper.GetSqlParameter<String>("db_isactive", IsDeactivate == 'Y' ? "N" : "Y"));
+            prmList.Add(DBHelper.GetSqlParameter<Int32>("db_owner_id", objHeaderDO.OwnerId));
+            prmList.Add(DBHelper.GetSqlParameter<Int32>("db_firedept_id", FireDeptID));
+            prmList.Add(DBHelper.GetSqlParameter<String>("db_preplan_staus", objHeaderDO.PrePlanStatus));
+            prmList.Add(DBHelper.GetSqlParameter<String>("db_remarks", objHeaderDO.AdminRemarks));
+            prmList.Add(DBHelper.GetSqlParameter<Int32>("db_lastmod_by", UserID));
+            prmList.Add(DBHelper.GetSqlParameter<DateTime>("db_lastmod_dt", DateTime.Now));
+            prmList.Add(DBHelper.GetSqlParameter<Char>("db_isApproved", IsApproved));
+            prmList.Add(DBHelper.GetSqlParameter<String>("db_isactive", IsDeactivate == 'Y' ? "N" : "Y"));
 
-                string strUpdate = @"if(@db_isApproved='Y')
+            string strUpdate = @"if(@db_isApproved='Y')
 begin
   declare @strDate varchar(200)
   declare @LASTMOD_DT datetime
@@ -85,24 +82,7 @@ update Tbl_ResPrePlan_Header
      db_status='M'
  WHERE db_owner_id=@db_owner_id and db_firedept_id=@db_firedept_id and db_isactive='Y'";
 
-                conn = new SqlConnection(serverSideConnectionString);
-                conn.Open();
-                DBHelper.ExecuteNonQuery(conn, CommandType.Text, strUpdate, prmList.ToArray());
-            }
-            catch (Exception ex)
-            {
-                throw ex;
-            }
-            finally
-            {
-                prmList = null;
-                if (conn != null && conn.State == ConnectionState.Open)
-                {
-                    conn.Close();
-                    conn.Dispose();
-                    conn = null;
-                }
-            }
+            DBHelper.ExecuteNonQuery(serverSideConnectionString, CommandType.Text, strUpdate, prmList.ToArray());
         }
 
         /// <summary>
@@ -112,33 +92,13 @@ update Tbl_ResPrePlan_Header
         public void UpdatePrePlanStatus(int OwnerID, int FireDeptID)
         {
             List<SqlParameter> prmList = new List<SqlParameter>();
-            SqlConnection conn = null;
-            try
-            {
-                prmList.Add(DBHelper.GetSqlParameter<Int32>("db_owner_id", OwnerID));
-                prmList.Add(DBHelper.GetSqlParameter<Int32>("db_firedept_id", FireDeptID));
-                prmList.Add(DBHelper.GetSqlParameter<DateTime>("db_lastmod_dt", DateTime.Now));
+            prmList.Add(DBHelper.GetSqlParameter<Int32>("db_owner_id", OwnerID));
+            prmList.Add(DBHelper.GetSqlParameter<Int32>("db_firedept_id", FireDeptID));
+            prmList.Add(DBHelper.GetSqlParameter<DateTime>("db_lastmod_dt", DateTime.Now));
 
-                string strUpdate = @"update Tbl_ResPrePlan_Header set db_preplan_staus = 'C', db_lastmod_by = @db_owner_id, db_lastmod_dt = @db_lastmod_dt, db_isuploaded = 'Y', db_status = 'M' where db_owner_id = @db_owner_id and db_firedept_id = @db_firedept_id and db_isactive = 'Y' and db_preplan_staus = 'A'";
+            string strUpdate = @"update Tbl_ResPrePlan_Header set db_preplan_staus = 'C', db_lastmod_by = @db_owner_id, db_lastmod_dt = @db_lastmod_dt, db_isuploaded = 'Y', db_status = 'M' where db_owner_id = @db_owner_id and db_firedept_id = @db_firedept_id and db_isactive = 'Y' and db_preplan_staus = 'A'";
 
-                conn = new SqlConnection(serverSideConnectionString);
-                conn.Open();
-                DBHelper.ExecuteNonQuery(conn, CommandType.Text, strUpdate, prmList.ToArray());
-            }
-            catch (Exception ex)
-            {
-                throw ex;
-            }
-            finally
-            {
-                prmList = null;
-                if (conn != null && conn.State == ConnectionState.Open)
-                {
-                    conn.Close();
-                    conn.Dispose();
-                    conn = null;
-                }
-            }
+            DBHelper.ExecuteNonQuery(serverSideConnectionString, CommandType.Text, strUpdate, prmList.ToArray());
         }
 
         /// <summary>
@@ -183,31 +143,11 @@ update Tbl_ResPrePlan_Header
         private List<ResPrePlanHeaderDO> GetResPrePlanHeaderList(string strSelect, List<SqlParameter> prmList)
         {
             List<ResPrePlanHeaderDO> headerList = new List<ResPrePlanHeaderDO>();
-            SqlDataReader reader;
-            SqlConnection conn = null;
-            try
+            using (SqlDataReader reader = DBHelper.ExecuteReader(serverSideConnectionString, CommandType.Text, strSelect, prmList.ToArray()))
             {
-                conn = new SqlConnection(serverSideConnectionString);
-                conn.Open();
-                reader = DBHelper.ExecuteReader(conn, CommandType.Text, strSelect, prmList.ToArray());
                 while (reader.Read())
                 {
                     headerList.Add(GetResPrePlanHeaderDO(reader));
-                }
-                reader.Close();
-            }
-            catch (Exception ex)
-            {
-                throw ex;
-            }
-            finally
-            {
-                prmList = null;
-                if (conn != null && conn.State == ConnectionState.Open)
-                {
-                    conn.Close();
-                    conn.Dispose();
-                    conn = null;
                 }
             }
             return headerList;

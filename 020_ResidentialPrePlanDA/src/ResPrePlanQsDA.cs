@@ -19,34 +19,14 @@ namespace ResidentialPrePlanDA
         public ArrayList GetQuestions(int FireDeptID)
         {
             ArrayList questionList = new ArrayList();
-            SqlDataReader reader;
             List<SqlParameter> prmList = new List<SqlParameter>();
-            SqlConnection conn = null;
-            try
+            prmList.Add(DBHelper.GetSqlParameter<Int32>("db_firedept_id", FireDeptID));
+            string strSelect = @"select * from Tbl_Questions where db_firedept_id = @db_firedept_id and db_isactive = 'Y' order by db_sequence";
+            using (SqlDataReader reader = DBHelper.ExecuteReader(serverSideConnectionString, CommandType.Text, strSelect, prmList.ToArray()))
             {
-                prmList.Add(DBHelper.GetSqlParameter<Int32>("db_firedept_id", FireDeptID));
-                string strSelect = @"select * from Tbl_Questions where db_firedept_id = @db_firedept_id and db_isactive = 'Y' order by db_sequence";
-                conn = new SqlConnection(serverSideConnectionString);
-                conn.Open();
-                reader = DBHelper.ExecuteReader(conn, CommandType.Text, strSelect, prmList.ToArray());
                 while (reader.Read())
                 {
                     questionList.Add(GetResPrePlanQsDO(reader));
-                }
-                reader.Close();
-            }
-            catch (Exception ex)
-            {
-                throw ex;
-            }
-            finally
-            {
-                prmList = null;
-                if (conn != null && conn.State == ConnectionState.Open)
-                {
-                    conn.Close();
-                    conn.Dispose();
-                    conn = null;
                 }
             }
             return questionList;

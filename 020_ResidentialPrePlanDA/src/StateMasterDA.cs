@@ -36,31 +36,11 @@ namespace ResidentialPrePlanDA
         private List<StateMaster> GetStateMasterList(string strSelect, List<SqlParameter> prmList)
         {
             List<StateMaster> stateList = new List<StateMaster>();
-            SqlDataReader reader;
-            SqlConnection conn = null;
-            try
+            using (SqlDataReader reader = DBHelper.ExecuteReader(serverSideConnectionString, CommandType.Text, strSelect, prmList.ToArray()))
             {
-                conn = new SqlConnection(serverSideConnectionString);
-                conn.Open();
-                reader = DBHelper.ExecuteReader(conn, CommandType.Text, strSelect, prmList.ToArray());
                 while (reader.Read())
                 {
                     stateList.Add(GetStateMaster(reader));
-                }
-                reader.Close();
-            }
-            catch (Exception ex)
-            {
-                throw ex;
-            }
-            finally
-            {
-                prmList = null;
-                if (conn != null && conn.State == ConnectionState.Open)
-                {
-                    conn.Close();
-                    conn.Dispose();
-                    conn = null;
                 }
             }
             return stateList;

@@ -98,36 +98,13 @@ namespace DataDynamics.ActiveReports
         }
     }
 
-    public class TextBox : ARControl, ISupportInitialize
+    /// <summary>A Label whose text may come from a column of the report's DataSource.</summary>
+    public class TextBox : Label
     {
-        private Font font;
-
-        public string Text { get; set; }
-        public string Style { get; set; }
         public bool CanShrink { get; set; }
 
         /// <summary>The column of the report's DataSource whose value the box prints.</summary>
         public string DataField { get; set; }
-
-        /// <summary>Until one is set, the font that the Style string describes.</summary>
-        public Font Font
-        {
-            get { return font ?? StyleFont.FromStyle(Style); }
-            set { font = value; }
-        }
-
-        void ISupportInitialize.BeginInit()
-        {
-        }
-
-        void ISupportInitialize.EndInit()
-        {
-        }
-
-        internal override string PrintedText()
-        {
-            return Text;
-        }
     }
 
     public class CheckBox : ARControl, ISupportInitialize
