@@ -10,23 +10,10 @@ namespace System.Data.SqlServerCe
         private readonly SqlCeParameterCollection parameters = new SqlCeParameterCollection();
         private SqlCeConnection connection;
 
-        public SqlCeCommand() { }
-
-        public SqlCeCommand(string commandText)
-        {
-            CommandText = commandText;
-        }
-
         public SqlCeCommand(string commandText, SqlCeConnection connection)
         {
             CommandText = commandText;
             this.connection = connection;
-        }
-
-        public SqlCeCommand(string commandText, SqlCeConnection connection, SqlCeTransaction transaction)
-            : this(commandText, connection)
-        {
-            Transaction = transaction;
         }
 
         public override string CommandText { get; set; }

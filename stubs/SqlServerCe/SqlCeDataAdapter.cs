@@ -5,16 +5,9 @@ namespace System.Data.SqlServerCe
 {
     public sealed class SqlCeDataAdapter : DbDataAdapter
     {
-        public SqlCeDataAdapter() { }
-
         public SqlCeDataAdapter(SqlCeCommand selectCommand)
         {
             SelectCommand = selectCommand;
-        }
-
-        public SqlCeDataAdapter(string selectCommandText, SqlCeConnection selectConnection)
-        {
-            SelectCommand = new SqlCeCommand(selectCommandText, selectConnection);
         }
 
         public new SqlCeCommand SelectCommand

@@ -18,11 +18,6 @@ namespace System.Data.SqlServerCe
             return parameter;
         }
 
-        public SqlCeParameter AddWithValue(string parameterName, object value)
-        {
-            return Add(new SqlCeParameter(parameterName, value));
-        }
-
         public override int Add(object value)
         {
             items.Add((SqlCeParameter)value);

@@ -1,5 +1,5 @@
 using System;
-using System.Collections;
+using System.Linq;
 using BraraVexHandler;
 using BraraVexLib;
 using WelbeVo.BraraVex.ResidentialPePlan.Handler.Client;
@@ -15,7 +15,7 @@ namespace BackEnd.Tests.Client
     public class ResidentialTests
     {
         [Fact]
-        public void C11_ReadsTheOwnerFindsItAndListsTheAnswersInOrder()
+        public void C11_ReadsTheOwnerFindsItAndListsItsAnswers()
         {
             var day = new DateTime(2024, 5, 1);
             LocalDatabase.Execute("INSERT INTO Tbl_State_Master (db_state_id, db_state_name) VALUES (6, 'Oregon')");
@@ -44,11 +44,11 @@ namespace BackEnd.Tests.Client
 
             Assert.Equal("1201", new BuildingInfoLookupHandler().GetBuildingInfoLookup(new[] { "Rita" }, "BuildingName", 120, "RPP").Rows[0]["BuildingId"]);
 
-            ArrayList answers = new ResPrePlanDetailsHandler().GetQAInformationByOwnerID(1201);
-            Assert.Equal(2, answers.Count);
-            var pets = (ResPrePlanDetailsDO)answers[1];
-            Assert.Equal(new object[] { "Is there a pool?", "Are there pets at home?", "Y", "Two dogs", 1201 },
-                new object[] { ((ResPrePlanDetailsDO)answers[0]).Question, pets.Question, pets.YesNo, pets.Comment, pets.OwnerId });
+            // 015's query has no ORDER BY, so the answers are compared without their order.
+            var answers = new ResPrePlanDetailsHandler().GetQAInformationByOwnerID(1201).Cast<ResPrePlanDetailsDO>().ToList();
+            Assert.Equal(new[] { "Are there pets at home?", "Is there a pool?" }, answers.Select(a => a.Question).OrderBy(q => q));
+            ResPrePlanDetailsDO pets = answers.Single(a => a.Question == "Are there pets at home?");
+            Assert.Equal(new object[] { "Y", "Two dogs", 1201 }, new object[] { pets.YesNo, pets.Comment, pets.OwnerId });
         }
     }
 }

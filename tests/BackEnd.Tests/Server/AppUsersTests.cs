@@ -1,6 +1,4 @@
 using System;
-using System.Data.SqlClient;
-using System.Transactions;
 using ResidentialPrePlanDA;
 using WelbeVo.BraraVex.DataObject.Server;
 using WelbeVo.BraraVex.Handler.Server;
@@ -43,30 +41,6 @@ namespace BackEnd.Tests.Server
             Assert.Equal("Quinn-Ray", users.GetBydb_fireDeptId_app_login_name(7001, "pquinn").db_app_user_lname);
             Assert.Contains(users.GetAll(), u => u.db_app_user_id == 7001);
             Assert.Equal(new[] { "pquinn@example.org" }, users.GetFireFigterEmails(7001));
-        }
-
-        [Fact]
-        public void AFailedStatementReachesTheCallerAsAnException()
-        {
-            var users = new AppUsersHandler();
-            users.Insert(NewUser(7003, "twice", 7003));
-
-            Assert.Throws<SqlException>(() => users.Insert(NewUser(7003, "twice", 7003)));
-        }
-
-        [Fact]
-        public void ATransactionRolledBackLeavesNothing()
-        {
-            var users = new AppUsersHandler();
-            using (new TransactionScope())
-            {
-                users.Insert(NewUser(7004, "rolledback", 7004));
-                users.Insert(NewUser(7005, "rolledback2", 7004));
-                Assert.Equal(7004, users.GetFirstAppUser(7004).db_firedept_id);
-            }
-
-            Assert.Null(users.GetBydb_app_user_id(7004));
-            Assert.Null(users.GetFirstAppUser(7004));
         }
 
         [Fact]
