@@ -12,12 +12,6 @@ namespace System.Data.SqlServerCe
         public override int Count { get { return items.Count; } }
         public override object SyncRoot { get { return ((ICollection)items).SyncRoot; } }
 
-        public SqlCeParameter Add(SqlCeParameter parameter)
-        {
-            items.Add(parameter);
-            return parameter;
-        }
-
         public override int Add(object value)
         {
             items.Add((SqlCeParameter)value);
