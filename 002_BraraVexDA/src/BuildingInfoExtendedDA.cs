@@ -227,6 +227,7 @@ namespace BraraVexDA
             catch (Exception e)
             {
                 string str = "Error: " + e;
+                throw;
             }
             finally
             {
