@@ -85,7 +85,7 @@ namespace BraraVexDA
 												from tbl_messages where db_Message_Active='Y'
 												group by db_Message_Category
 											)  AS msgs ON (msgs.db_Message_Category=cat.db_Category_Id)
-									WHERE (usercatassn.db_UserCat_User_id= @userId) AND (cat.db_Category_IsActive='y')
+									WHERE (usercatassn.db_UserCat_User_id= @userId) AND (usercatassn.db_UserCat_IsActive='Y') AND (cat.db_Category_IsActive='y')
 								ORDER BY cat.db_Category_SeqNo";
 				dr = DBHelper.ExecuteReader(compactConnection, sql, param);
 				while(dr.Read())
@@ -109,7 +109,7 @@ namespace BraraVexDA
 											from tbl_messages 
 											where db_Message_Active='N' group by db_Message_Category) 
 								AS msgs ON (msgs.db_Message_Category=cat.db_Category_Id)
-							WHERE (usercatassn.db_UserCat_User_id= @userId) and cat.db_Category_IsActive='Y'";
+							WHERE (usercatassn.db_UserCat_User_id= @userId) and usercatassn.db_UserCat_IsActive='Y' and cat.db_Category_IsActive='Y'";
 				object val = DBHelper.ExecuteScalar(compactConnection, sql, param);
 				// SUM gives NULL when no closed messages match. Any result that is not an Int32
 				// leaves the History count at 0.
@@ -194,11 +194,10 @@ namespace BraraVexDA
 					DataRow row = dtHistory.NewRow();
 					row[0] = dr.GetGuid(0);
 					row[1] = dr.GetValue(1);
-					// "hh" is the 12-hour clock with no AM/PM marker, so 13:05 and 01:05 come out
-					// the same.
-					row[2] = dr.GetDateTime(2).ToString("MM/dd/yyyy hh:mm:ss");
+					// "HH" is the 24-hour clock, so 13:05 and 01:05 stay distinct.
+					row[2] = dr.GetDateTime(2).ToString("MM/dd/yyyy HH:mm:ss");
 					row[3] = dr.GetString(3);
-					row[4] = dr.GetDateTime(4).ToString("MM/dd/yyyy hh:mm:ss");
+					row[4] = dr.GetDateTime(4).ToString("MM/dd/yyyy HH:mm:ss");
 					row[5] = dr.GetString(5);
 					dtHistory.Rows.Add(row);
 				}
@@ -506,9 +505,8 @@ namespace BraraVexDA
 					compactConnection = DBHelper.getConnection();				
 
 					param[0] = new SqlCeParameter("@FireDeptId", FireDeptId);
-					// Concatenating a NULL last name makes the whole name NULL, so GetString would
-					// throw for that user.
-					string sql = @"SELECT db_app_user_id, db_app_user_fname+' '+db_app_user_lname 
+					// A NULL last name is replaced with a blank so the whole name is never NULL.
+					string sql = @"SELECT db_app_user_id, db_app_user_fname+' '+CASE WHEN(db_app_user_lname IS NULL) THEN ' ' ELSE db_app_user_lname END 
 								FROM tbl_app_users 
 								WHERE db_firedept_id=@firedeptid And db_app_isactive='Y' And db_app_acctenabled='Y'
 								ORDER BY db_app_user_id";
