@@ -119,16 +119,16 @@ namespace BraraVexDA
             try
             {
 
-                // sysdate is computed but not used; the insert embeds DateTime.Now text directly
-                // in the SQL.
+                // sysdate is computed but not used; the insert passes DateTime.Now as a
+                // parameter.
                 string sysdate = DateTime.Today.ToShortDateString() + " " + DateTime.Now.ToLongTimeString();
 
-                param = new SqlCeParameter[7];
+                param = new SqlCeParameter[8];
 
-                // The timestamps are written as culture-dependent literal strings, so their format
-                // follows the machine's regional settings.
+                // The timestamps are passed as a typed DateTime parameter, so their format does
+                // not depend on the machine's regional settings.
                 STR_INSERT =  "INSERT INTO Tbl_ComboBox_Fields (db_combofield_id,  db_combofield_name, db_tablefield_name, db_table_name,  db_preplan_section, db_combofield_desc, db_created_by,  db_created_dt, db_lastmod_by, db_lastmod_dt,  db_isactive, db_status ) "
-                    + "VALUES (@db_combofield_id, @db_combofield_name, @db_tablefield_name, @db_table_name,  @db_preplan_section, @db_combofield_desc,  @UserId, '" + DateTime.Now.ToString() + "',  @UserId, '" + DateTime.Now.ToString() + "', 'Y', 'A' )";;
+                    + "VALUES (@db_combofield_id, @db_combofield_name, @db_tablefield_name, @db_table_name,  @db_preplan_section, @db_combofield_desc,  @UserId, @Now,  @UserId, @Now, 'Y', 'A' )";;
 
 
 
@@ -139,6 +139,7 @@ namespace BraraVexDA
                 param[4] = new SqlCeParameter("@db_preplan_section", doField.preplan_section);
                 param[5] = new SqlCeParameter("@db_combofield_desc", doField.combofield_desc);
                 param[6] = new SqlCeParameter("@UserId", doField.CreatedBy);
+                param[7] = new SqlCeParameter("@Now", DateTime.Now);
 
                 connection = DBHelper.getConnection();
                 rowsAffected = DBHelper.ExecuteNonQuery(connection, STR_INSERT, param);
@@ -596,7 +597,9 @@ namespace BraraVexDA
                 str.Append(idParamName);
                 idParams.Add(new SqlCeParameter(idParamName, idValue));
             }
-            // With no usable ids the query ends in "in ()" and is run with a null parameter array.
+            // With no usable ids no query is run and an empty list is returned.
+            if (idParams.Count == 0)
+                return new ArrayList();
             str.Append(")");
             String query = str.ToString();
             query += orderby;
