@@ -92,7 +92,7 @@ namespace BraraVexDA
 
                 ds = DBHelper.ExecuteDataset(conn, SP_GETFIREFIGHTERINFO, sqlParams);
                 sqlParams = null;
-                if (ds.Tables.Count > 0)
+                if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
                     //instantiate the dataobject
                     fireFighterDO = new FireFighterDO();
