@@ -149,10 +149,10 @@ namespace BraraVexDA
                 par[0] = new SqlCeParameter("@" + Tbl_FireStation_Master.db_firestat_id, fireStationId);
 
                 DataSet ds = DBHelper.ExecuteDataset(conn, SP_GETFIREDEPTOFSTATION, par); par = null;
-                if (ds.Tables.Count > 0)
+                if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
-                    // Rows[0] is read without first checking the row count, so a station id with
-                    // no row throws here rather than returning 0.
+                    // Rows[0] is read only when the table has a row, so a station id with no row
+                    // returns 0.
                     if (ds.Tables[0].Rows[0][Tbl_FireStation_Master.db_firedept_id] != null)
                         deptId = Convert.ToInt32(ds.Tables[0].Rows[0][Tbl_FireStation_Master.db_firedept_id]);
                 }
@@ -371,8 +371,7 @@ namespace BraraVexDA
         public FireStationDO GetFireStationInfo(int fireStationId, int fireDeptId)
         {
             IDbConnection conn = null;
-            // Null is returned only when the dataset has no tables. An empty table still reaches
-            // Rows[0] and throws.
+            // Null is returned when the dataset has no tables or the table has no rows.
             FireStationDO doFireStation = null;
             DataSet ds = null;
             try
@@ -384,7 +383,7 @@ namespace BraraVexDA
 
                 ds = DBHelper.ExecuteDataset(conn, SP_GETFIRESTATIONINFO, par); par = null;
 
-                if (ds.Tables.Count > 0)
+                if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
                     doFireStation = new FireStationDO();
 
