@@ -4,6 +4,7 @@ using System.Xml;
 using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Security;
 using System.Globalization;
 
 /// <summary>
@@ -449,28 +450,28 @@ public class ConfigFunctions
             builder.Append("\t<MapItUrl>").Append(DO.MapItUrl.Replace("&","&amp;")).Append("</MapItUrl>\r\n");
             builder.Append("\t<ComboBoxRefreshedInd>").Append(DO.ComboBoxRefreshedInd).Append("</ComboBoxRefreshedInd>\r\n");
             builder.Append("\t<OpenBraraVexMAX_MIN>").Append(DO.OpenBraraVexMAX_MIN).Append("</OpenBraraVexMAX_MIN>\r\n");
-            builder.Append("\t<InspectionLink>").Append(DO.InspectionLink).Append("</InspectionLink>\r\n");
-            builder.Append("\t<ResetPasswordLink>").Append(DO.ResetPasswordLink).Append("</ResetPasswordLink>\r\n");
+            builder.Append("\t<InspectionLink>").Append(SecurityElement.Escape(DO.InspectionLink)).Append("</InspectionLink>\r\n");
+            builder.Append("\t<ResetPasswordLink>").Append(SecurityElement.Escape(DO.ResetPasswordLink)).Append("</ResetPasswordLink>\r\n");
             builder.Append("\t<HazmatLink1>").Append(DO.HazmatLink1.Replace("&", "&amp;")).Append("</HazmatLink1>\r\n");
             builder.Append("\t<HazmatPicture1>").Append(DO.HazmatPicture1).Append("</HazmatPicture1>\r\n");
             builder.Append("\t<HazmatLink2>").Append(DO.HazmatLink2.Replace("&", "&amp;")).Append("</HazmatLink2>\r\n");
             builder.Append("\t<HazmatPicture2>").Append(DO.HazmatPicture2).Append("</HazmatPicture2>\r\n");
             builder.Append("\t<TownshipReadOnly>").Append(DO.TownshipReadOnly).Append("</TownshipReadOnly>\r\n");
             builder.Append("\t<TownshipDefaultValue>").Append(DO.TownshipDefaultValue).Append("</TownshipDefaultValue>\r\n");
-            builder.Append("\t<TownshipLabelName>").Append(DO.TownshipLabelName).Append("</TownshipLabelName>\r\n");
-            builder.Append("\t<ParcelNumberLabelName>").Append(DO.ParcelNumberLabelName).Append("</ParcelNumberLabelName>\r\n");
+            builder.Append("\t<TownshipLabelName>").Append(SecurityElement.Escape(DO.TownshipLabelName)).Append("</TownshipLabelName>\r\n");
+            builder.Append("\t<ParcelNumberLabelName>").Append(SecurityElement.Escape(DO.ParcelNumberLabelName)).Append("</ParcelNumberLabelName>\r\n");
             builder.Append("\t<InterfaceButtonShowInd>").Append(DO.InterfaceButtonShowInd).Append("</InterfaceButtonShowInd>\r\n");
-            builder.Append("\t<InterfaceButtonName>").Append(DO.InterfaceButtonName).Append("</InterfaceButtonName>\r\n");
+            builder.Append("\t<InterfaceButtonName>").Append(SecurityElement.Escape(DO.InterfaceButtonName)).Append("</InterfaceButtonName>\r\n");
             builder.Append("\t<InterfaceButtonLink>").Append(DO.InterfaceButtonLink.Replace("&","&amp;")).Append("</InterfaceButtonLink>\r\n");
             builder.Append("\t<GISButtonShowInd>").Append(DO.GISButtonShowInd).Append("</GISButtonShowInd>\r\n");
             builder.Append("\t<GISPicture>").Append(DO.GISPicture).Append("</GISPicture>\r\n");
-            builder.Append("\t<GISLabelName>").Append(DO.GISLabelName).Append("</GISLabelName>\r\n");
+            builder.Append("\t<GISLabelName>").Append(SecurityElement.Escape(DO.GISLabelName)).Append("</GISLabelName>\r\n");
             builder.Append("\t<PrePlanType>").Append(DO.PrePlanType).Append("</PrePlanType>\r\n");
-            builder.Append("\t<FloorPlanHeaderTitle>").Append(DO.FloorPlanHeaderTitle).Append("</FloorPlanHeaderTitle>\r\n");
-            builder.Append("\t<ContactInfoHeader1>").Append(DO.ContactInfoHeader1).Append("</ContactInfoHeader1>\r\n");
-            builder.Append("\t<ContactInfoHeader2>").Append(DO.ContactInfoHeader2).Append("</ContactInfoHeader2>\r\n");
-            builder.Append("\t<ContactInfoKeyHolderLabel>").Append(DO.ContactInfoKeyHolderLabel).Append("</ContactInfoKeyHolderLabel>\r\n");
-            builder.Append("\t<BuildingReplacmentName>").Append(DO.BuildingReplacmentName).Append("</BuildingReplacmentName>\r\n");
+            builder.Append("\t<FloorPlanHeaderTitle>").Append(SecurityElement.Escape(DO.FloorPlanHeaderTitle)).Append("</FloorPlanHeaderTitle>\r\n");
+            builder.Append("\t<ContactInfoHeader1>").Append(SecurityElement.Escape(DO.ContactInfoHeader1)).Append("</ContactInfoHeader1>\r\n");
+            builder.Append("\t<ContactInfoHeader2>").Append(SecurityElement.Escape(DO.ContactInfoHeader2)).Append("</ContactInfoHeader2>\r\n");
+            builder.Append("\t<ContactInfoKeyHolderLabel>").Append(SecurityElement.Escape(DO.ContactInfoKeyHolderLabel)).Append("</ContactInfoKeyHolderLabel>\r\n");
+            builder.Append("\t<BuildingReplacmentName>").Append(SecurityElement.Escape(DO.BuildingReplacmentName)).Append("</BuildingReplacmentName>\r\n");
             builder.Append("\t<AutoLoginUserNm>").Append(DO.AutoLoginUserNm).Append("</AutoLoginUserNm>\r\n");
             // The variable is reset so that the proxy password's ciphertext cannot carry over into
             // the auto-login element when the auto-login password is empty.

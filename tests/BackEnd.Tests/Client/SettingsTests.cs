@@ -24,11 +24,12 @@ namespace BackEnd.Tests.Client
                 config.PDFLimit = "5";
                 config.ProxyPassword = "proxy-secret";
                 config.AutoLoginPassword = "login-secret";
+                config.FloorPlanHeaderTitle = "Plans & <Sketches>";
                 ConfigFunctions.SetConfig(config);
 
                 Assert.DoesNotContain("secret", File.ReadAllText(ConfigFunctions.FILE));
                 ConfigDO read = ConfigFunctions.GetConfig();
-                Assert.Equal(new[] { "5", "proxy-secret", "login-secret" }, new[] { read.PDFLimit, read.ProxyPassword, read.AutoLoginPassword });
+                Assert.Equal(new[] { "5", "proxy-secret", "login-secret", "Plans & <Sketches>" }, new[] { read.PDFLimit, read.ProxyPassword, read.AutoLoginPassword, read.FloorPlanHeaderTitle });
                 Assert.Equal("proxy-secret", ConfigFunctions.GetProxyPassword());
                 Assert.Equal("https://127.0.0.1/", ConfigFunctions.GetValidUrl(true));
             }
