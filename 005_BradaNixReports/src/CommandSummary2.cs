@@ -273,15 +273,17 @@ namespace BradaNix.Reports
 
             // The full-size picture and its page-one thumbnail share one Image instance. The
             // thumbnail keeps its Zoom box, while the full picture is resized to the image's
-            // physical size.
+            // physical size, scaled down when needed to fit its page.
             if (picBldSummary != null)
             {
                 picSummBldgInfoThumbnail.Image = picBldSummary;
                 picSummBldgInfo.Image = picBldSummary;
                 // Pixels divided by DPI gives inches, the report's unit. For example, 1500 x 900
-                // px at 150 DPI gives a 10 x 6 inch picture. The detail section is 19.05 in tall,
-                // so a large image can run past the page breaks at 13 and 19 in.
-                this.picSummBldgInfo.Size = new SizeF(picBldSummary.Width / picBldSummary.HorizontalResolution, picBldSummary.Height / picBldSummary.VerticalResolution);
+                // px at 150 DPI gives a 10 x 6 inch picture. A large image is scaled down to stay
+                // within the full-width rule and above the page break at 13 in.
+                this.picSummBldgInfo.SizeMode = DataDynamics.ActiveReports.SizeModes.Zoom;
+                this.picSummBldgInfo.Size = FitWithin(picBldSummary.Width / picBldSummary.HorizontalResolution, picBldSummary.Height / picBldSummary.VerticalResolution,
+                    this.Line.X2 - this.picSummBldgInfo.Left, this.pageBreak3.Top - this.picSummBldgInfo.Top);
             }
 
             if (picBldPlan != null)
@@ -291,7 +293,8 @@ namespace BradaNix.Reports
 
                 // Same pixel-to-inch sizing for the plan image, which replaces the 1.59 x 1.26
                 // designer box.
-                this.picPlanBldgInfo.Size = new SizeF(picBldPlan.Width / picBldPlan.HorizontalResolution, picBldPlan.Height / picBldPlan.VerticalResolution);
+                this.picPlanBldgInfo.Size = FitWithin(picBldPlan.Width / picBldPlan.HorizontalResolution, picBldPlan.Height / picBldPlan.VerticalResolution,
+                    this.Line.X2 - this.picPlanBldgInfo.Left, this.pageBreak1.Top - this.picPlanBldgInfo.Top);
             }
 
 			//more text and smaller text for more extreme language
@@ -346,6 +349,15 @@ namespace BradaNix.Reports
 			txtQuickView5.Text = QuickView5;
 			txtQuickView6.Text = QuickView6;
 			txtQuickView7.Text = QuickView7;
+		}
+
+		/// <summary>
+		/// Scales a size down, keeping its aspect ratio, so it fits within the given bounds.
+		/// </summary>
+		private static SizeF FitWithin(float width, float height, float maxWidth, float maxHeight)
+		{
+			float scale = Math.Min(1f, Math.Min(maxWidth / width, maxHeight / height));
+			return new SizeF(width * scale, height * scale);
 		}
 
 		/// <summary>
