@@ -1040,12 +1040,14 @@ namespace BradaNix.Reports
         }
 
         /// <summary>
-        /// Runs once before the report starts; nothing is prepared here, since all values are
-        /// pushed to the sub-reports during the detail format.
+        /// Runs once before the report starts; the header labels are filled here so the first
+        /// page header has them, while all sub-report values are pushed during the detail format.
         /// </summary>
         private void PrePlanAR_ReportStart(object sender, EventArgs e)
         {
-
+            lblPrePlanName.Text = Title;
+            lblPrePlanAddress.Text = Address;
+            lblPrePlanAddress2.Text = Address2;
         }
         #endregion
 
