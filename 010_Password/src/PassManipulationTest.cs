@@ -4,7 +4,7 @@ namespace Password
     {
         private static void Main(string[] args)
         {
-            System.IO.FileStream fileStream = new System.IO.FileStream("C:\\test\\pass.txt", System.IO.FileMode.Append, System.IO.FileAccess.ReadWrite);
+            System.IO.FileStream fileStream = new System.IO.FileStream("C:\\test\\pass.txt", System.IO.FileMode.Append, System.IO.FileAccess.Write);
             System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(fileStream);
             streamWriter.Write(default(System.DateTime) + " TEST 123. \n");
             streamWriter.Write("TEST 1234. \n");
