@@ -15,14 +15,14 @@ namespace WelbeVo.BraraVex.DataAccess.Server
     public class BldgAttachmentsUserDataAccess
     {
         /// <summary>
-        /// This function selects all the records from [Tbl_Bldg_Attachments] table.
+        /// This function selects all the records from [BldgAttachmentsUser] table.
         /// </summary>
         /// <param name="del">The del.</param>
         public virtual void GetAll(ProcessReader del)
         {
-            // This query reads Tbl_Bldg_Attachments, while every other method in this class reads
-            // and writes BldgAttachmentsUser.
-            string sql = "Select * FROM Tbl_Bldg_Attachments";
+            // This query reads BldgAttachmentsUser, the same table every other method in this class reads
+            // and writes.
+            string sql = "Select * FROM BldgAttachmentsUser";
             DBHelper.GetProcessReaderFromInlineSql(sql, del);
         }
 
