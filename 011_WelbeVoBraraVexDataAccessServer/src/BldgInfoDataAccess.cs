@@ -496,7 +496,7 @@ namespace WelbeVo.BraraVex.DataAccess.Server
                 sql = sql + " AND db_bldginfo_street_type = @db_bldginfo_street_type";
             }
 
-            sql = sql + " AND db_bldginfo_addr2 = @db_bldginfo_addr2 AND db_bldginfo_city = @db_bldginfo_city AND db_bldginfo_state = @db_bldginfo_state AND db_bldginfo_zip_code = @db_bldginfo_zip_code AND db_bldginfo_firedept_id = @db_bldginfo_firedept_id AND db_bldginfo_status != 'N' AND db_bldginfo_isactive = 'Y'";
+            sql = sql + (bldgInfo.db_bldginfo_addr2 == null ? " AND db_bldginfo_addr2 is NULL" : " AND db_bldginfo_addr2 = @db_bldginfo_addr2") + " AND db_bldginfo_city = @db_bldginfo_city AND db_bldginfo_state = @db_bldginfo_state AND db_bldginfo_zip_code = @db_bldginfo_zip_code AND db_bldginfo_firedept_id = @db_bldginfo_firedept_id AND db_bldginfo_status != 'N' AND db_bldginfo_isactive = 'Y'";
 
             List<SqlParameter> parameters = new List<SqlParameter>();
 
