@@ -17,7 +17,7 @@ namespace WelbeVo.BraraVex.DataAccess.Server
         public virtual void GetPendingPrePlans(int fireDeptID, int year, ProcessReader del, BldgInfo bldgInfo)
         {
             List<SqlParameter> paramList = new List<SqlParameter>();
-            string filterSql = GetFilterSql(bldgInfo, true, true, paramList);
+            string filterSql = GetFilterSql(bldgInfo, true, false, paramList);
 
             string Query = "Select Tbl_Bldg_Info.*, BldgPrePlan.PrePlanStatus, BldgPrePlan.PrePlanChargeStatus, " +
                             " case when (BldgPrePlan.AuthorizationCode is null) then 'Check' else 'CreditCard' end as PaymentType, "+
@@ -200,9 +200,9 @@ namespace WelbeVo.BraraVex.DataAccess.Server
                             "FROM Tbl_Bldg_Info, CommercialUsers " +
                             " WHERE Tbl_Bldg_Info.db_bldginfo_bldg_Id = CommercialUsers.db_bldginfo_bldg_Id " +
                             " AND CommercialUsers.db_firedept_id = " + DBHelper.GetSqlParameterName("db_bldginfo_firedept_id") +
-                            " AND (select BldgPrePlan.db_bldginfo_bldg_ID " +
+                            " AND NOT EXISTS (select BldgPrePlan.db_bldginfo_bldg_ID " +
                                     "from BldgPrePlan " +
-                                    "where BldgPrePlan.db_bldginfo_bldg_ID = Tbl_Bldg_Info.db_bldginfo_bldg_Id) is null" +
+                                    "where BldgPrePlan.db_bldginfo_bldg_ID = Tbl_Bldg_Info.db_bldginfo_bldg_Id)" +
                             filterSql;
 
             paramList.Add(DBHelper.GetSqlParameter<int>("db_bldginfo_firedept_id", fireDeptID));            
@@ -217,9 +217,9 @@ namespace WelbeVo.BraraVex.DataAccess.Server
                             " WHERE Tbl_Bldg_Info.db_bldginfo_bldg_Id = CommercialUsers.db_bldginfo_bldg_Id " +
                             " AND CommercialUsers.db_firedept_id = " + DBHelper.GetSqlParameterName("db_bldginfo_firedept_id") +
                             " AND CommercialUsers.db_isvalidated = 'N' " +
-                            " AND (select BldgPrePlan.db_bldginfo_bldg_ID " +
+                            " AND NOT EXISTS (select BldgPrePlan.db_bldginfo_bldg_ID " +
                                     "from BldgPrePlan " +
-                                    "where BldgPrePlan.db_bldginfo_bldg_ID = Tbl_Bldg_Info.db_bldginfo_bldg_Id ) is null" ;
+                                    "where BldgPrePlan.db_bldginfo_bldg_ID = Tbl_Bldg_Info.db_bldginfo_bldg_Id )" ;
                         
             List<SqlParameter> paramList = new List<SqlParameter>();
             paramList.Add(DBHelper.GetSqlParameter<int>("db_bldginfo_firedept_id", fireDeptID));
@@ -316,7 +316,7 @@ namespace WelbeVo.BraraVex.DataAccess.Server
                 }
                 if (bldgInfo.PrePlanYear != 0)
                 {
-                    sqlFilter = sqlFilter + " AND YEAR(Tbl_" + bldgInfoTableAlias + ".db_bldginfo_lastmod_dt) " + " = " + bldgInfo.PrePlanYear.ToString();
+                    sqlFilter = sqlFilter + " AND YEAR(" + bldgInfoTableAlias + ".db_bldginfo_lastmod_dt) " + " = " + bldgInfo.PrePlanYear.ToString();
                 }
 
                 if (paymentFlag)
@@ -360,7 +360,7 @@ namespace WelbeVo.BraraVex.DataAccess.Server
                 }
                 if (bldgInfo.PrePlanYear != 0)
                 {
-                    sqlFilter = sqlFilter + " AND YEAR(Tbl_" + bldgInfoTableAlias + ".db_bldginfo_lastmod_dt) " + " = " + bldgInfo.PrePlanYear.ToString();
+                    sqlFilter = sqlFilter + " AND YEAR(" + bldgInfoTableAlias + ".db_bldginfo_lastmod_dt) " + " = " + bldgInfo.PrePlanYear.ToString();
                 }
 
                 if (paymentFlag)
