@@ -138,10 +138,8 @@ namespace WelbeVo.BraraVex.DataAccess.Server
             // as CorpName and SunOpen, differ only in letter case from the placeholders in the
             // statement (@corpName, @sunOpen). Every placeholder needs a parameter with a matching
             // name, or the insert fails. db_mailing_street_pfx, db_mailing_street_type and
-            // db_mailing_state pass through Convert.ToInt32 on their string form. A null int?
-            // turns into an empty string, and Convert.ToInt32 throws FormatException on that. As
-            // written, these three arguments therefore must carry a value. The other nullable hour
-            // fields go through unconverted. The insert result is not returned, so the caller
+            // db_mailing_state go through unconverted, like the other nullable hour fields.
+            // The insert result is not returned, so the caller
             // cannot see a row count from this method.
             var sqlParameters = new List<SqlParameter>
                                     {
@@ -188,14 +186,14 @@ namespace WelbeVo.BraraVex.DataAccess.Server
                                         DBHelper.GetSqlParameter("db_mailing_corp_phone", db_mailing_corp_phone),
                                         DBHelper.GetSqlParameter("db_mailing_name", db_mailing_name),
                                         DBHelper.GetSqlParameter("db_mailing_addr_no", db_mailing_addr_no),
-                                        DBHelper.GetSqlParameter("db_mailing_street_pfx", Convert.ToInt32(db_mailing_street_pfx.ToString())),
+                                        DBHelper.GetSqlParameter("db_mailing_street_pfx", db_mailing_street_pfx),
                                         DBHelper.GetSqlParameter("db_mailing_street_name", db_mailing_street_name),
-                                        DBHelper.GetSqlParameter("db_mailing_street_type", Convert.ToInt32(db_mailing_street_type.ToString())),
+                                        DBHelper.GetSqlParameter("db_mailing_street_type", db_mailing_street_type),
                                         DBHelper.GetSqlParameter("db_mailing_addr2", db_mailing_addr2),
                                         DBHelper.GetSqlParameter("db_mailing_suit", db_mailing_suit),
                                         DBHelper.GetSqlParameter("db_mailing_Township", db_mailing_Township),
                                         DBHelper.GetSqlParameter("db_mailing_city", db_mailing_city),
-                                        DBHelper.GetSqlParameter("db_mailing_state", Convert.ToInt32(db_mailing_state.ToString())),
+                                        DBHelper.GetSqlParameter("db_mailing_state", db_mailing_state),
                                         DBHelper.GetSqlParameter("db_mailing_County", db_mailing_County),
                                         DBHelper.GetSqlParameter("db_mailing_zip_code", db_mailing_zip_code),
                                         DBHelper.GetSqlParameter("db_bldginfo_isvacant", db_bldginfo_isvacant)
@@ -276,9 +274,8 @@ namespace WelbeVo.BraraVex.DataAccess.Server
 
             // Placeholders in the UPDATE text are written in mixed case, such as @CorpName and
             // @SunOpen. Each one must have a parameter in this list with a matching name. The key
-            // parameter is used only in the WHERE clause. The same Convert.ToInt32 handling
-            // applies to street prefix, street type and state, so a null in any of them throws
-            // FormatException before the statement runs. The value returned below is whatever
+            // parameter is used only in the WHERE clause. Street prefix, street type and state
+            // go through unconverted, as in Insert. The value returned below is whatever
             // ExecuteStatementFromInlineSql reports for the statement.
             var sqlParameters = new List<SqlParameter>
                                     {
@@ -325,14 +322,14 @@ namespace WelbeVo.BraraVex.DataAccess.Server
                                         DBHelper.GetSqlParameter("db_mailing_corp_phone", db_mailing_corp_phone),
                                         DBHelper.GetSqlParameter("db_mailing_name", db_mailing_name),
                                         DBHelper.GetSqlParameter("db_mailing_addr_no", db_mailing_addr_no),
-                                        DBHelper.GetSqlParameter("db_mailing_street_pfx", Convert.ToInt32(db_mailing_street_pfx.ToString())),
+                                        DBHelper.GetSqlParameter("db_mailing_street_pfx", db_mailing_street_pfx),
                                         DBHelper.GetSqlParameter("db_mailing_street_name", db_mailing_street_name),
-                                        DBHelper.GetSqlParameter("db_mailing_street_type", Convert.ToInt32(db_mailing_street_type.ToString())),
+                                        DBHelper.GetSqlParameter("db_mailing_street_type", db_mailing_street_type),
                                         DBHelper.GetSqlParameter("db_mailing_addr2", db_mailing_addr2),
                                         DBHelper.GetSqlParameter("db_mailing_suit", db_mailing_suit),
                                         DBHelper.GetSqlParameter("db_mailing_Township", db_mailing_Township),
                                         DBHelper.GetSqlParameter("db_mailing_city", db_mailing_city),
-                                        DBHelper.GetSqlParameter("db_mailing_state", Convert.ToInt32(db_mailing_state.ToString())),
+                                        DBHelper.GetSqlParameter("db_mailing_state", db_mailing_state),
                                         DBHelper.GetSqlParameter("db_mailing_County", db_mailing_County),
                                         DBHelper.GetSqlParameter("db_mailing_zip_code", db_mailing_zip_code),
                                         DBHelper.GetSqlParameter("db_bldginfo_isvacant", db_bldginfo_isvacant)
