@@ -32,10 +32,14 @@ namespace WelbeVo.BraraVex.DataAccess.Server
                 queryText = queryText + " AND db_bldginfo_street_type is NULL";
             else
                 queryText = queryText + " AND db_bldginfo_street_type = @db_bldginfo_street_type";
+            if (bldgInfo.db_bldginfo_addr2 == null)
+                queryText = queryText + " AND db_bldginfo_addr2 is NULL";
+            else
+                queryText = queryText + " AND db_bldginfo_addr2 = @db_bldginfo_addr2";
             // These comparisons use "=", so they match only rows where the column equals the given
             // value.
             queryText = queryText +
-                    " AND db_bldginfo_addr2 = @db_bldginfo_addr2 AND db_bldginfo_city = @db_bldginfo_city" +
+                    " AND db_bldginfo_city = @db_bldginfo_city" +
                     " AND db_bldginfo_state = @db_bldginfo_state AND db_bldginfo_zip_code = @db_bldginfo_zip_code" +
                     " AND db_bldginfo_firedept_id = @db_bldginfo_firedept_id AND db_bldginfo_isactive = 'Y'";
                 List<SqlParameter> parameters = new List<SqlParameter>();
@@ -51,7 +55,8 @@ namespace WelbeVo.BraraVex.DataAccess.Server
                 // parameter.
                 if (bldgInfo.db_bldginfo_street_type.HasValue)
                     parameters.Add(DBHelper.GetSqlParameter<Int32>("db_bldginfo_street_type", Convert.ToInt32(bldgInfo.db_bldginfo_street_type.ToString())));
-                parameters.Add(DBHelper.GetSqlParameter<string>("db_bldginfo_addr2", bldgInfo.db_bldginfo_addr2));
+                if (bldgInfo.db_bldginfo_addr2 != null)
+                    parameters.Add(DBHelper.GetSqlParameter<string>("db_bldginfo_addr2", bldgInfo.db_bldginfo_addr2));
                 parameters.Add(DBHelper.GetSqlParameter<string>("db_bldginfo_city", bldgInfo.db_bldginfo_city));
                 parameters.Add(DBHelper.GetSqlParameter<Int32>("db_bldginfo_state", Convert.ToInt32(bldgInfo.db_bldginfo_state.ToString()))); 
                 parameters.Add(DBHelper.GetSqlParameter<string>("db_bldginfo_zip_code", bldgInfo.db_bldginfo_zip_code));
