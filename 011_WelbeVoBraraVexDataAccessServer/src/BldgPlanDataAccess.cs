@@ -169,8 +169,8 @@ namespace WelbeVo.BraraVex.DataAccess.Server
         public virtual void InsertWithoutSketch(Guid db_bldgplan_srno, Guid db_bldginfo_bldg_Id, byte[] db_bldgplan_plan, string db_bldgplan_name, string db_bldgplan_sketchname, int db_firedept_id, int db_bldgplan_created_by, DateTime db_bldgplan_created_dt, int db_bldgplan_lastmod_by, DateTime db_bldgplan_lastmod_dt, string db_bldgplan_isactive, string db_bldgplan_isuploaded, string db_bldgplan_status)
         {
             // No sketch column is listed, so the new row takes whatever default the table defines
-            // for it. The insert writes to BldgPlanUser rather than Tbl_Bldg_Plan.
-            string sql = "INSERT INTO BldgPlanUser" +
+            // for it. The insert writes to Tbl_Bldg_Plan.
+            string sql = "INSERT INTO Tbl_Bldg_Plan" +
                          " (db_bldgplan_srno,db_bldginfo_bldg_Id,db_bldgplan_plan,db_bldgplan_name,db_bldgplan_sketchname,db_firedept_id,db_bldgplan_created_by,db_bldgplan_created_dt,db_bldgplan_lastmod_by,db_bldgplan_lastmod_dt,db_bldgplan_isactive,db_bldgplan_isuploaded,db_bldgplan_status)" +
                          " VALUES (@db_bldgplan_srno, @db_bldginfo_bldg_Id, @db_bldgplan_plan, @db_bldgplan_name, @db_bldgplan_sketchname, @db_firedept_id, @db_bldgplan_created_by, @db_bldgplan_created_dt, @db_bldgplan_lastmod_by, @db_bldgplan_lastmod_dt, @db_bldgplan_isactive, @db_bldgplan_isuploaded, @db_bldgplan_status)";
 
@@ -198,7 +198,7 @@ namespace WelbeVo.BraraVex.DataAccess.Server
         {
             // The sketch column is absent from the SET list, so the stored sketch stays unchanged.
             // The creation fields are still overwritten from the arguments.
-            string sql = "UPDATE BldgPlanUser SET" +
+            string sql = "UPDATE Tbl_Bldg_Plan SET" +
                          " db_bldginfo_bldg_Id = @db_bldginfo_bldg_Id, db_bldgplan_plan = @db_bldgplan_plan, db_bldgplan_name = @db_bldgplan_name, db_bldgplan_sketchname = @db_bldgplan_sketchname, db_firedept_id = @db_firedept_id, db_bldgplan_created_by = @db_bldgplan_created_by, db_bldgplan_created_dt = @db_bldgplan_created_dt, db_bldgplan_lastmod_by = @db_bldgplan_lastmod_by, db_bldgplan_lastmod_dt = @db_bldgplan_lastmod_dt, db_bldgplan_isactive = @db_bldgplan_isactive, db_bldgplan_isuploaded = @db_bldgplan_isuploaded, db_bldgplan_status = @db_bldgplan_status" +
                          " WHERE db_bldgplan_srno = @db_bldgplan_srno";
 
