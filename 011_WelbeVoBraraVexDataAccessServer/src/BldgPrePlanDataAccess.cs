@@ -241,14 +241,12 @@ namespace WelbeVo.BraraVex.DataAccess.Server
         }
 
         /// <summary>
-        /// Adds a filter on prePlanStatus to the building-and-year lookup, alongside a
-        /// prePlanChargeStatus condition.
+        /// Adds a filter on prePlanStatus to the building-and-year lookup.
         /// </summary>
         public virtual void GetByIdYearOverallStaus(Guid db_bldginfo_bldg_Id, int year, string status, ProcessReader del)
         {
             string sql = "Select * FROM BldgPrePlan WHERE db_bldginfo_bldg_Id = @db_bldginfo_bldg_Id "
-                           + " AND Year = @Year AND prePlanStatus = @Status"
-                           + " AND prePlanChargeStatus = @ChargeStatus";
+                           + " AND Year = @Year AND prePlanStatus = @Status";
 
 
 
@@ -256,8 +254,6 @@ namespace WelbeVo.BraraVex.DataAccess.Server
             SqlParas.Add(DBHelper.GetSqlParameter<Guid>("db_bldginfo_bldg_Id", db_bldginfo_bldg_Id));
             SqlParas.Add(DBHelper.GetSqlParameter<Int32>("Year", year));
             SqlParas.Add(DBHelper.GetSqlParameter<string>("Status", status));
-            // The ChargeStatus parameter is bound from the same status argument as Status.
-            SqlParas.Add(DBHelper.GetSqlParameter<string>("ChargeStatus", status));
 
 
             DBHelper.GetProcessReaderFromInlineSql(sql, SqlParas, del);
