@@ -229,7 +229,7 @@ namespace WelbeVo.BraraVex.DataAccess.Server
             // readers must check for DBNull before converting them to int or string.
             string sql = "SELECT a.db_bldgplan_srno, a.db_bldginfo_bldg_Id, a.db_bldgplan_plan, a.db_bldgplan_sketch, " +
                         " a.db_bldgplan_name, a.db_bldgplan_sketchname, a.db_firedept_id, a.db_bldgplan_created_dt, " +
-                        " a.db_bldgplan_created_by, a.db_bldgplan_lastmod_by, a.db_bldgplan_isactive, a.db_bldgplan_status, " +
+                        " a.db_bldgplan_created_by, a.db_bldgplan_lastmod_by, a.db_bldgplan_lastmod_dt, a.db_bldgplan_isactive, a.db_bldgplan_isuploaded, a.db_bldgplan_status, " +
                         " e.db_bldgplan_view1_ind, e.db_bldgplan_view2_ind, e.db_bldgplan_show_order, e.db_bldgplan_screen_id " +
                         " FROM Tbl_Bldg_Plan AS a LEFT OUTER JOIN BldgPlanExtended AS e ON a.db_bldgplan_srno=e.db_bldgplan_srno " +
                         " WHERE a.db_bldginfo_bldg_Id=@db_bldginfo_bldg_Id " +

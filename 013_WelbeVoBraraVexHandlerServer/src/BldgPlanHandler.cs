@@ -242,7 +242,9 @@ namespace WelbeVo.BraraVex.Handler.Server
              returnValue.db_bldgplan_created_by = DBHelper.GetColumnValue<int>(reader, "db_bldgplan_created_by");
              returnValue.db_bldgplan_created_dt = DBHelper.GetColumnValue<DateTime>(reader, "db_bldgplan_created_dt");
              returnValue.db_bldgplan_lastmod_by = DBHelper.GetColumnValue<int>(reader, "db_bldgplan_lastmod_by");
+             returnValue.db_bldgplan_lastmod_dt = DBHelper.GetColumnValue<DateTime>(reader, "db_bldgplan_lastmod_dt");
              returnValue.db_bldgplan_isactive = DBHelper.GetColumnValue<string>(reader, "db_bldgplan_isactive");
+             returnValue.db_bldgplan_isuploaded = DBHelper.GetColumnValue<string>(reader, "db_bldgplan_isuploaded");
              returnValue.db_bldgplan_status = DBHelper.GetColumnValue<string>(reader, "db_bldgplan_status");
 
              // These fields come from the extended side of the join and are stored onto the
