@@ -82,6 +82,7 @@ namespace WelbeVo.BraraVex.Handler.Server
                 catch(Exception ex)
                 {
                     ResidentialPrePlanWorkFlow.RPPLoggerr.LogException(ex);
+                    filePath = null;
                 }
                 finally
                 {
