@@ -33,7 +33,6 @@ namespace WelbeVo.BraraVex.ResidentialPrePlan.DataAccess.Client
                 paramOwnerID = new SqlCeParameter("@db_owner_id", intOwnerID);
                 objCon = DBHelper.getConnection();
                 dsResPrePlanDetails = DBHelper.ExecuteDataset(objCon, sqlText, paramOwnerID);
-                dsResPrePlanDetails = new System.Data.DataSet();
                 if (dsResPrePlanDetails.Tables.Count > 0)
                 {
                     for (int i = 0; i < dsResPrePlanDetails.Tables[0].Rows.Count; i++)
@@ -41,19 +40,18 @@ namespace WelbeVo.BraraVex.ResidentialPrePlan.DataAccess.Client
                         objResPrePlanDetailsDO = new ResPrePlanDetailsDO();
 
                         if (dsResPrePlanDetails.Tables[0].Rows[i]["db_sequence"] != null)
-                            objResPrePlanDetailsDO.OwnerId = Convert.ToInt32(dsResPrePlanDetails.Tables[0].Rows[0]["db_sequence"]);
+                            objResPrePlanDetailsDO.OwnerId = Convert.ToInt32(dsResPrePlanDetails.Tables[0].Rows[i]["db_sequence"]);
 
                         if (dsResPrePlanDetails.Tables[0].Rows[i]["db_question"] != null)
-                            objResPrePlanDetailsDO.Question = dsResPrePlanDetails.Tables[0].Rows[0]["db_question"].ToString();
+                            objResPrePlanDetailsDO.Question = dsResPrePlanDetails.Tables[0].Rows[i]["db_question"].ToString();
 
                         if (dsResPrePlanDetails.Tables[0].Rows[i]["db_yesno"] != null)
-                            objResPrePlanDetailsDO.YesNo = dsResPrePlanDetails.Tables[0].Rows[0]["db_yesno"].ToString();
+                            objResPrePlanDetailsDO.YesNo = dsResPrePlanDetails.Tables[0].Rows[i]["db_yesno"].ToString();
 
                         if (dsResPrePlanDetails.Tables[0].Rows[i]["db_comment"] != null)
-                            objResPrePlanDetailsDO.Comment = dsResPrePlanDetails.Tables[0].Rows[0]["db_comment"].ToString();
+                            objResPrePlanDetailsDO.Comment = dsResPrePlanDetails.Tables[0].Rows[i]["db_comment"].ToString();
 
                         objResPrePlanDetailsList.Add(objResPrePlanDetailsDO);
-                        return objResPrePlanDetailsList;
                     }
                 }
             }
