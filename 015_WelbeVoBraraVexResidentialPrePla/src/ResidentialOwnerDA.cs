@@ -38,7 +38,7 @@ namespace WelbeVo.BraraVex.ResidentialPrePlan.DataAccess.Client
                                 + " c.db_remarks, c.db_owner_comments " 
                                 + " FROM Tbl_Res_Owners AS A LEFT OUTER JOIN tbl_State_Master AS B on A.db_state = B.db_state_id ,Tbl_ResPrePlan_Header AS c "
                                 + " WHERE A.db_owner_id= @db_owner_id "
-                                + " And B.db_state_id=A.db_state "
+                                + " And (B.db_state_id=A.db_state OR B.db_state_id IS NULL) "
                                 + " And c.db_owner_id=A.db_owner_id "
                                 + " And A.db_isactive='Y'";
                 // Passing the ID as a parameter keeps it out of the SQL text.
