@@ -18,7 +18,7 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
 
         public bool ValidateLogin(string loginName, string password, int fireDeptId)
         {
-            string decrpPass = "";
+            string decrpPass = null;
 
             CommercialUsersHandler handler = new CommercialUsersHandler();
             bool loginNameExists = handler.LoginNameExists(fireDeptId, loginName);
@@ -41,7 +41,7 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
                     decrpPass = (string) pm.PassDecrypted(appUsers.db_app_user_pwd);
                 }
             }
-            return decrpPass.CompareTo(password) == 0;
+            return decrpPass != null && decrpPass.CompareTo(password) == 0;
         }
 
         public int ValidateAppLogin(string loginName, string password)

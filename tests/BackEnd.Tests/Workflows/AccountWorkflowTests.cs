@@ -100,6 +100,7 @@ namespace BackEnd.Tests.Workflows
 
             Assert.True(security.ValidateLogin("chief", "secret", department.Id));
             Assert.False(security.ValidateLogin("chief", "wrong", department.Id));
+            Assert.False(security.ValidateLogin("nobody", "", department.Id));
         }
     }
 }
