@@ -41,6 +41,8 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
             bldgDtlsExtended.db_lastmod_by = comUser.db_user_id;
             bldgLayout.db_bldg_layout_lastmod_by = comUser.db_user_id;
 
+            List<string> stagedFiles = new List<string>();
+
             using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, transOptions))
             {
                 CommercialUsersHandler objCommercialUsersHandler = new CommercialUsersHandler();
@@ -152,10 +154,9 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
                             tmpAttachments.db_bldgAttach_isuploaded = "Y";
                             tmpAttachments.db_bldgAttach_status = "A";
                             objBldgAttachmentsHandler.Insert(tmpAttachments);
-                            // The staged file is deleted right after its row is inserted, inside
-                            // the transaction. If a later step throws, the rows roll back but the
-                            // deleted files do not come back.
-                            objFileUploadHandler.DeleteFile(tmpAttachments.db_bldgAttach_file_path);
+                            // The staged file is remembered here and deleted only after the
+                            // transaction has committed, so a rollback leaves it in place.
+                            stagedFiles.Add(tmpAttachments.db_bldgAttach_file_path);
                         }
                     }
                 }
@@ -223,6 +224,16 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
                 // pre-plan writes are kept. SendEmail catches its own exceptions, so a mail
                 // failure does not prevent the commit.
                 ts.Complete();
+            }
+
+            // Staged files are removed only once the transaction has committed.
+            if (stagedFiles.Count > 0)
+            {
+                FileUploadHandler objStagedFileHandler = new FileUploadHandler();
+                foreach (string stagedPath in stagedFiles)
+                {
+                    objStagedFileHandler.DeleteFile(stagedPath);
+                }
             }
         }
 
