@@ -77,6 +77,7 @@ namespace WelbeVo.Email
             {
                 Console.Out.WriteLine("ERROR: " + ex);
                 logger.Error("ERROR: ", ex);
+                throw;
             }
             finally
             {
