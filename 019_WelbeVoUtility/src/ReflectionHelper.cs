@@ -70,7 +70,7 @@ namespace WelbeVo.Utility
 						else
 						{
 							// "Item('a',2)" splits into "'a'" and "2)"; only the final ")" is
-							// removed, so quotes stay part of a string key.
+							// removed here, and quotes around a string key are removed later.
 							string[] param = methodNameAndKey[1].Split(',');
 
 							// last field will have an extra parenteisis to deal with, and then split the variables
@@ -178,7 +178,7 @@ namespace WelbeVo.Utility
 					}
 					else if (type == typeof(string))
 					{
-						parameters[i] = passedInParameters[i];
+						parameters[i] = passedInParameters[i].Trim().Trim('\'');
 					}
 				}
 			}
