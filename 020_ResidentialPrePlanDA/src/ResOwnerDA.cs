@@ -331,9 +331,9 @@ namespace ResidentialPrePlanDA
                     parameters[6] = new SqlParameter("@db_prefix", SqlDbType.VarChar);
                     parameters[6].Value = objResOwnerDO.db_prefix;
                     parameters[7] = new SqlParameter("@db_dob", SqlDbType.DateTime);
-                    // Unlike the create path, an unset DateTime.MinValue is not replaced here.
-                    // That value is outside the datetime range and makes the update fail.
-                    parameters[7].Value = objResOwnerDO.db_dob;
+                    // As in the create path, an unset DateTime.MinValue is sent as 1753-01-01,
+                    // the smallest value a SQL Server datetime column accepts.
+                    parameters[7].Value = (objResOwnerDO.db_dob == DateTime.MinValue) ? new DateTime(1753, 1, 1) : objResOwnerDO.db_dob;
                     parameters[8] = new SqlParameter("@db_phydesc", SqlDbType.VarChar);
                     parameters[8].Value = objResOwnerDO.db_phydesc;                               
                     parameters[9] = new SqlParameter("@db_address1", SqlDbType.VarChar);
@@ -383,6 +383,13 @@ namespace ResidentialPrePlanDA
                     else
                     {
                         parameters[27].Value = objWebUserDO.LoginName;
+                    }
+                    foreach (SqlParameter parameter in parameters)
+                    {
+                        if (parameter.Value == null)
+                        {
+                            parameter.Value = DBNull.Value;
+                        }
                     }
                     // build the query string
                     string queryString = "update Tbl_Res_Owners set db_firstname = @db_firstname, " +
