@@ -101,7 +101,17 @@ END";
                 // Clearing the local after the return value is taken does not affect the list the
                 // caller receives.
                 lstDetails = null;
+                if (dr != null)
+                {
+                    dr.Close();
+                }
                 dr = null;
+                if (con != null)
+                {
+                    con.Close();
+                    con.Dispose();
+                    con = null;
+                }
             }
         }
         public DataTable getQuestionData(int intOwnerId, int intFireDeptId)
