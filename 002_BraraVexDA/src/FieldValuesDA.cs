@@ -529,7 +529,7 @@ namespace BraraVexDA
             switch (combo)
             {
                 case Combo.AppUser:
-                    str.Append("select db_app_user_id , db_app_user_fname +' '+ db_app_user_lname from Tbl_App_Users where db_app_user_id in (");
+                    str.Append("select db_app_user_id , db_app_user_fname +' '+ CASE WHEN(db_app_user_lname IS NULL) THEN ' ' ELSE db_app_user_lname END from Tbl_App_Users where db_app_user_id in (");
                     orderby = " order by db_app_user_id";
                     break;
                 case Combo.State:

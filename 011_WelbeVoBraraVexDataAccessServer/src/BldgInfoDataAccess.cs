@@ -417,10 +417,9 @@ namespace WelbeVo.BraraVex.DataAccess.Server
 
         public virtual void GetPendingRegistrations(int fireDeptID, ProcessReader del)
         {
-            // The scalar subquery "... is null" is true only when the building has no BldgPrePlan
-            // row. SQL Server raises an error if that subquery returns more than one row, so this
-            // relies on at most one plan row per building.
-            String sql = @"Select Tbl_Bldg_Info.* FROM Tbl_Bldg_Info, CommercialUsers WHERE Tbl_Bldg_Info.db_bldginfo_bldg_Id = CommercialUsers.db_bldginfo_bldg_Id AND Tbl_Bldg_Info.db_bldginfo_status != 'N' AND CommercialUsers.db_firedept_id = @db_bldginfo_firedept_id AND CommercialUsers.db_isvalidated = 'N' AND (select BldgPrePlan.db_bldginfo_bldg_ID from BldgPrePlan where BldgPrePlan.db_bldginfo_bldg_ID = Tbl_Bldg_Info.db_bldginfo_bldg_Id) is null";
+            // NOT EXISTS is true only when the building has no BldgPrePlan row, whatever number of
+            // years it has plans for.
+            String sql = @"Select Tbl_Bldg_Info.* FROM Tbl_Bldg_Info, CommercialUsers WHERE Tbl_Bldg_Info.db_bldginfo_bldg_Id = CommercialUsers.db_bldginfo_bldg_Id AND Tbl_Bldg_Info.db_bldginfo_status != 'N' AND CommercialUsers.db_firedept_id = @db_bldginfo_firedept_id AND CommercialUsers.db_isvalidated = 'N' AND NOT EXISTS (select BldgPrePlan.db_bldginfo_bldg_ID from BldgPrePlan where BldgPrePlan.db_bldginfo_bldg_ID = Tbl_Bldg_Info.db_bldginfo_bldg_Id)";
 
             List<SqlParameter> parameters = new List<SqlParameter>();
             parameters.Add(DBHelper.GetSqlParameter<int>("db_bldginfo_firedept_id", fireDeptID));
