@@ -27,14 +27,14 @@ namespace BraraVexDA
             int index = 0;
             string sql = "";
 
-            // The insert needs 17 parameters: 15 contact values, @firedept_id and @UserId. @UserId
-            // appears twice in the SQL but is bound once.
+            // The insert needs 18 parameters: 15 contact values, @firedept_id, @UserId and @Now.
+            // @UserId and @Now appear twice in the SQL but are bound once.
             if (Add)
             {
-                param = new SqlCeParameter[17];
+                param = new SqlCeParameter[18];
                 // A new row starts active ('Y'), not uploaded ('N'), with status 'A'. The created
-                // and last-modified timestamps come from DateTime.Now.ToString(), so their text
-                // follows the current culture's format.
+                // and last-modified timestamps are both @Now, a typed DateTime parameter, so no
+                // culture's date format is involved.
                 sql = "INSERT INTO BldgDtlsExtended" +
                     " (db_bldginfo_bldg_Id, OwnerEmail," +
                     " Owner_Title, KeyholderEmail, Keyholder_Title, " +
@@ -50,14 +50,14 @@ namespace BraraVexDA
                     " @Keyholder2Title, " +
                     " @Keyholder3Name, @Keyholder3Ph, @Keyholder3AltPh, @Keyholder3Email," +
                     " @Keyholder3Title, @firedept_id, 'Y', 'N', 'A'," +
-                    " @UserId, '" + DateTime.Now.ToString() + "'," +
-                    " @UserId, '" + DateTime.Now.ToString() + "')";
+                    " @UserId, @Now," +
+                    " @UserId, @Now)";
             }
             else
             {
                 // The update needs one parameter fewer than the insert because the fire department
                 // is not changed here.
-                param = new SqlCeParameter[16];
+                param = new SqlCeParameter[17];
                 // Every update resets db_isuploaded to 'N' and db_status to 'M', so the edited row
                 // is picked up for upload again. If no row has this building id, nothing is
                 // written.
@@ -71,7 +71,7 @@ namespace BraraVexDA
                 " db_lastmod_by = @UserId, " +
                 " db_isuploaded = 'N', " +
                 " db_status = 'M', db_lastmod_dt = " +
-                "'" + DateTime.Now.ToString() + "'" +
+                "@Now" +
                 " WHERE db_bldginfo_bldg_Id= @db_bldginfo_bldg_Id";
 
             }
@@ -101,6 +101,7 @@ namespace BraraVexDA
                 param[index++] = new SqlCeParameter("@firedept_id", DO.FireDepartmentId);
             }
             param[index++] = new SqlCeParameter("@UserId", DO.UserId);
+            param[index++] = new SqlCeParameter("@Now", DateTime.Now);
             
 
             try
@@ -132,7 +133,7 @@ namespace BraraVexDA
 
             if (Add)
             {
-                param = new SqlCeParameter[19];
+                param = new SqlCeParameter[20];
                 // Hazard ratings are stored as given. A value of -1 is treated elsewhere as "no
                 // rating", and the read path returns -1 when the column is null.
                 sql = "INSERT INTO BldgDtlsExtended" +
@@ -149,14 +150,14 @@ namespace BraraVexDA
                     " @DeconFormalAvailable, @DeconFormalLocation, @DeconAll, @Addnl_hazard_material, " +
                     " @hazard_special_num, @hazard_reactivity_num, @hazard_health_num, @hazard_fire_num, " +
                     " @firedept_id, 'Y', 'N', 'A'," +
-                    " @UserId, '" + DateTime.Now.ToString() + "'," +
-                    " @UserId, '" + DateTime.Now.ToString() + "')";
+                    " @UserId, @Now," +
+                    " @UserId, @Now)";
             }
             else
             {
                 // The update sets db_bldginfo_bldg_Id to the same value it matches on, so the key
                 // column does not change.
-                param = new SqlCeParameter[18];
+                param = new SqlCeParameter[19];
                 sql = "UPDATE BldgDtlsExtended" +
                 " set db_bldginfo_bldg_Id = @db_bldginfo_bldg_Id," +
                 " AboveGrndTankQty = @AboveGrndTankQty, AboveGrndTankContents = @AboveGrndTankContents, BelowGrndTankQty = @BelowGrndTankQty, BelowGrndTanksContents = @BelowGrndTanksContents, " +
@@ -172,7 +173,7 @@ namespace BraraVexDA
                 " db_lastmod_by = @UserId, " +
                 " db_isuploaded = 'N', " +
                 " db_status = 'M', db_lastmod_dt = " +
-                "'" + DateTime.Now.ToString() + "'" +
+                "@Now" +
                 " WHERE db_bldginfo_bldg_Id= @db_bldginfo_bldg_Id";
 
             }
@@ -201,6 +202,7 @@ namespace BraraVexDA
                 param[index++] = new SqlCeParameter("@firedept_id", DO.FireDepartmentId);
             }
             param[index++] = new SqlCeParameter("@UserId", DO.UserId);
+            param[index++] = new SqlCeParameter("@Now", DateTime.Now);
 
             try
             {
@@ -232,7 +234,7 @@ namespace BraraVexDA
 
             if (Add)
             {
-                param = new SqlCeParameter[5];
+                param = new SqlCeParameter[6];
                 // Like the other inserts, this writes a row holding only its own columns. All
                 // other detail columns are left at their table defaults.
                 sql = "INSERT INTO BldgDtlsExtended" +
@@ -243,19 +245,19 @@ namespace BraraVexDA
                     "VALUES (@db_bldginfo_bldg_Id, " +
                     " @db_ftprnt_length, @db_ftprnt_width, " +
                     " @firedept_id, 'Y', 'N', 'A'," +
-                    " @UserId, '" + DateTime.Now.ToString() + "'," +
-                    " @UserId, '" + DateTime.Now.ToString() + "')";
+                    " @UserId, @Now," +
+                    " @UserId, @Now)";
             }
             else
             {
-                param = new SqlCeParameter[4];
+                param = new SqlCeParameter[5];
                 sql = "UPDATE BldgDtlsExtended" +
                 " set db_bldginfo_bldg_Id = @db_bldginfo_bldg_Id," +
                 " db_ftprnt_length = @db_ftprnt_length, db_ftprnt_width = @db_ftprnt_width, " +
                 " db_lastmod_by = @UserId, " +
                 " db_isuploaded = 'N', " +
                 " db_status = 'M', db_lastmod_dt = " +
-                "'" + DateTime.Now.ToString() + "'" +
+                "@Now" +
                 " WHERE db_bldginfo_bldg_Id= @db_bldginfo_bldg_Id";
 
             }
@@ -268,6 +270,7 @@ namespace BraraVexDA
                 param[index++] = new SqlCeParameter("@firedept_id", DO.FireDepartmentId);
             }
             param[index++] = new SqlCeParameter("@UserId", DO.UserId);
+            param[index++] = new SqlCeParameter("@Now", DateTime.Now);
 
             try
             {

@@ -35,22 +35,21 @@ namespace BraraVexDA
 
             int ind = 0;
             string strSql = "";
-            // The array length must equal the number of parameters filled below. Add needs 9 (8
-            // shared plus @firedept_id) and update needs 8. A mismatch either leaves a null slot
+            // The array length must equal the number of parameters filled below. Add needs 10 (9
+            // shared plus @firedept_id) and update needs 9. A mismatch either leaves a null slot
             // or overruns the array.
             if (Add)
             {
-                param = new SqlCeParameter[9];
-                // The timestamps are put into the SQL text as local-time strings in the current
-                // culture format, while every other value goes in as a parameter.
-                strSql = "INSERT INTO BldgInfoExtended (db_bldginfo_bldg_Id, CorpName, CorpPhone, db_firedept_id, db_bldginfo_isvacant, db_bldginfo_preplan_type, db_bldginfo_GPS, db_bldginfo_color_code,  db_isactive, db_isuploaded, db_status, db_created_by, db_created_dt, db_lastmod_by, db_lastmod_dt)VALUES (@db_bldginfo_bldg_Id, @CorpName, @CorpPhone, @firedept_id, @bldginfo_isvacant, @preplan_type, @bldginfo_GPS, @bldginfo_color_code,  'Y', 'N', 'A', @UserId, '" + DateTime.Now.ToString() + "', @UserId, '" + DateTime.Now.ToString() + "')";
+                param = new SqlCeParameter[10];
+                // The timestamps go in as the @Now parameter, like every other value.
+                strSql = "INSERT INTO BldgInfoExtended (db_bldginfo_bldg_Id, CorpName, CorpPhone, db_firedept_id, db_bldginfo_isvacant, db_bldginfo_preplan_type, db_bldginfo_GPS, db_bldginfo_color_code,  db_isactive, db_isuploaded, db_status, db_created_by, db_created_dt, db_lastmod_by, db_lastmod_dt)VALUES (@db_bldginfo_bldg_Id, @CorpName, @CorpPhone, @firedept_id, @bldginfo_isvacant, @preplan_type, @bldginfo_GPS, @bldginfo_color_code,  'Y', 'N', 'A', @UserId, @Now, @UserId, @Now)";
             }
             else
             {
-                param = new SqlCeParameter[8];
+                param = new SqlCeParameter[9];
                 // The fire department id is not in the SET list, so an update never moves a row to
                 // another department.
-                strSql = "UPDATE BldgInfoExtended set db_bldginfo_bldg_Id = @db_bldginfo_bldg_Id, CorpName = @CorpName, CorpPhone = @CorpPhone, db_bldginfo_isvacant = @bldginfo_isvacant,  db_bldginfo_preplan_type = @preplan_type, db_bldginfo_GPS = @bldginfo_GPS, db_bldginfo_color_code = @bldginfo_color_code,  db_lastmod_by = @UserId,  db_isuploaded = 'N',  db_status = 'M', db_lastmod_dt =  '" + DateTime.Now.ToString() + "' WHERE db_bldginfo_bldg_Id= @db_bldginfo_bldg_Id";
+                strSql = "UPDATE BldgInfoExtended set db_bldginfo_bldg_Id = @db_bldginfo_bldg_Id, CorpName = @CorpName, CorpPhone = @CorpPhone, db_bldginfo_isvacant = @bldginfo_isvacant,  db_bldginfo_preplan_type = @preplan_type, db_bldginfo_GPS = @bldginfo_GPS, db_bldginfo_color_code = @bldginfo_color_code,  db_lastmod_by = @UserId,  db_isuploaded = 'N',  db_status = 'M', db_lastmod_dt =  @Now WHERE db_bldginfo_bldg_Id= @db_bldginfo_bldg_Id";
             }
 
             // Bldg Id
@@ -58,7 +57,7 @@ namespace BraraVexDA
             param[ind++] = new SqlCeParameter("@CorpName", DO.CorpName);
             param[ind++] = new SqlCeParameter("@CorpPhone", DO.CorpPhone);
             // @firedept_id exists only in the INSERT text, so it is added only on Add to keep the
-            // count at 9 versus 8.
+            // count at 10 versus 9.
             if (Add)
             {
                 param[ind++] = new SqlCeParameter("@firedept_id", DO.FireDepartmentId);               
@@ -70,6 +69,7 @@ namespace BraraVexDA
             // @UserId is used twice in the INSERT (created_by and lastmod_by), but one parameter
             // covers both uses.
             param[ind++] = new SqlCeParameter("@UserId", DO.UserId);
+            param[ind++] = new SqlCeParameter("@Now", DateTime.Now);
             try
             {
                 conn = DBHelper.getConnection();
@@ -100,17 +100,17 @@ namespace BraraVexDA
             string strSql = "";
             if (Add)
             {
-                // Add needs 17 slots: building id, 14 mailing fields, @firedept_id and @UserId.
-                // The update needs 16, since it has no @firedept_id.
-                param = new SqlCeParameter[17];
+                // Add needs 18 slots: building id, 14 mailing fields, @firedept_id, @UserId and
+                // @Now. The update needs 17, since it has no @firedept_id.
+                param = new SqlCeParameter[18];
                 // The INSERT creates a full row. If a row for this building already exists, the
                 // caller must pass Add false, or a second row may be created.
-                strSql = "INSERT INTO BldgInfoExtended (db_bldginfo_bldg_Id, CorpName, CorpPhone, db_mailing_corp_name, db_mailing_corp_phone, db_mailing_name, db_mailing_addr_no, db_mailing_street_pfx, db_mailing_street_name, db_mailing_street_type, db_mailing_addr2, db_mailing_city, db_mailing_state, db_mailing_zip_code, db_mailing_suit, db_mailing_County, db_mailing_Township, db_firedept_id, db_isactive, db_isuploaded, db_status, db_created_by, db_created_dt, db_lastmod_by, db_lastmod_dt)VALUES (@db_bldginfo_bldg_Id, 'Unavailable', 'Unavailable', @mailing_corp_name, @mailing_corp_phone, @mailing_name, @mailing_addr_no, @mailing_street_pfx, @mailing_street_name, @mailing_street_type, @mailing_addr2, @mailing_city, @mailing_state, @mailing_zip_code, @mailing_suit, @mailing_County, @mailing_Township, @firedept_id, 'Y', 'N', 'A', @UserId, '" + DateTime.Now.ToString() + "', @UserId, '" + DateTime.Now.ToString() + "')";
+                strSql = "INSERT INTO BldgInfoExtended (db_bldginfo_bldg_Id, CorpName, CorpPhone, db_mailing_corp_name, db_mailing_corp_phone, db_mailing_name, db_mailing_addr_no, db_mailing_street_pfx, db_mailing_street_name, db_mailing_street_type, db_mailing_addr2, db_mailing_city, db_mailing_state, db_mailing_zip_code, db_mailing_suit, db_mailing_County, db_mailing_Township, db_firedept_id, db_isactive, db_isuploaded, db_status, db_created_by, db_created_dt, db_lastmod_by, db_lastmod_dt)VALUES (@db_bldginfo_bldg_Id, 'Unavailable', 'Unavailable', @mailing_corp_name, @mailing_corp_phone, @mailing_name, @mailing_addr_no, @mailing_street_pfx, @mailing_street_name, @mailing_street_type, @mailing_addr2, @mailing_city, @mailing_state, @mailing_zip_code, @mailing_suit, @mailing_County, @mailing_Township, @firedept_id, 'Y', 'N', 'A', @UserId, @Now, @UserId, @Now)";
             }
             else
             {
-                param = new SqlCeParameter[16];
-                strSql = "UPDATE BldgInfoExtended set  db_bldginfo_bldg_Id = @db_bldginfo_bldg_Id,  db_mailing_corp_name = @mailing_corp_name, db_mailing_corp_phone = @mailing_corp_phone, db_mailing_name = @mailing_name, db_mailing_addr_no = @mailing_addr_no, db_mailing_street_pfx = @mailing_street_pfx, db_mailing_street_name = @mailing_street_name, db_mailing_street_type = @mailing_street_type, db_mailing_addr2 = @mailing_addr2, db_mailing_city = @mailing_city, db_mailing_state = @mailing_state, db_mailing_zip_code = @mailing_zip_code, db_mailing_suit = @mailing_suit, db_mailing_County = @mailing_County, db_mailing_Township = @mailing_Township, db_lastmod_by = @UserId,  db_isuploaded = 'N',  db_status = 'M', db_lastmod_dt =  '" + DateTime.Now.ToString() + "' WHERE db_bldginfo_bldg_Id= @db_bldginfo_bldg_Id";
+                param = new SqlCeParameter[17];
+                strSql = "UPDATE BldgInfoExtended set  db_bldginfo_bldg_Id = @db_bldginfo_bldg_Id,  db_mailing_corp_name = @mailing_corp_name, db_mailing_corp_phone = @mailing_corp_phone, db_mailing_name = @mailing_name, db_mailing_addr_no = @mailing_addr_no, db_mailing_street_pfx = @mailing_street_pfx, db_mailing_street_name = @mailing_street_name, db_mailing_street_type = @mailing_street_type, db_mailing_addr2 = @mailing_addr2, db_mailing_city = @mailing_city, db_mailing_state = @mailing_state, db_mailing_zip_code = @mailing_zip_code, db_mailing_suit = @mailing_suit, db_mailing_County = @mailing_County, db_mailing_Township = @mailing_Township, db_lastmod_by = @UserId,  db_isuploaded = 'N',  db_status = 'M', db_lastmod_dt =  @Now WHERE db_bldginfo_bldg_Id= @db_bldginfo_bldg_Id";
             }
 
             // Bldg Id
@@ -136,6 +136,7 @@ namespace BraraVexDA
                 param[ind++] = new SqlCeParameter("@firedept_id", DO.FireDepartmentId);               
             }
             param[ind++] = new SqlCeParameter("@UserId", DO.UserId);
+            param[ind++] = new SqlCeParameter("@Now", DateTime.Now);
             try
             {
                 conn = DBHelper.getConnection();
@@ -167,17 +168,17 @@ namespace BraraVexDA
             string strSql = "";
             if (Add)
             {
-                // Add needs 31 slots: building id, 28 hour values, @firedept_id and @UserId. The
-                // update needs 30.
-                param = new SqlCeParameter[31];
+                // Add needs 32 slots: building id, 28 hour values, @firedept_id, @UserId and @Now.
+                // The update needs 31.
+                param = new SqlCeParameter[32];
                 strSql = "INSERT INTO BldgInfoExtended (db_bldginfo_bldg_Id, CorpName, CorpPhone, SunOpen, SunClose, MonOpen, MonClose, TueOpen, TueClose, WedOpen, WedClose, ThuOpen, ThuClose, FriOpen, FriClose, SatOpen, SatClose, SunOpenAll, SunCloseAll, MonOpenAll, MonCloseAll, TueOpenAll, TueCloseAll, WedOpenAll, WedCloseAll, ThuOpenAll, ThuCloseAll, FriOpenAll, FriCloseAll, SatOpenAll, SatCloseAll, db_firedept_id,  db_isactive, db_isuploaded, db_status, db_created_by, db_created_dt, db_lastmod_by, db_lastmod_dt )" +
                     " VALUES (@db_bldginfo_bldg_Id, 'Unavailable', 'Unavailable', @SunOpen, @SunClose, @MonOpen, @MonClose, @TueOpen, @TueClose, @WedOpen, @WedClose, @ThuOpen, @ThuClose, @FriOpen, @FriClose, @SatOpen, @SatClose, " +
-                    "@SunOpenAll, @SunCloseAll, @MonOpenAll, @MonCloseAll, @TueOpenAll, @TueCloseAll, @WedOpenAll, @WedCloseAll, @ThuOpenAll, @ThuCloseAll, @FriOpenAll, @FriCloseAll, @SatOpenAll, @SatCloseAll, @firedept_id,   'Y', 'N', 'A', @UserId, '" + DateTime.Now.ToString() + "', @UserId, '" + DateTime.Now.ToString() + "')";
+                    "@SunOpenAll, @SunCloseAll, @MonOpenAll, @MonCloseAll, @TueOpenAll, @TueCloseAll, @WedOpenAll, @WedCloseAll, @ThuOpenAll, @ThuCloseAll, @FriOpenAll, @FriCloseAll, @SatOpenAll, @SatCloseAll, @firedept_id,   'Y', 'N', 'A', @UserId, @Now, @UserId, @Now)";
             }
             else
             {
-                param = new SqlCeParameter[30];
-                strSql = "UPDATE BldgInfoExtended set db_bldginfo_bldg_Id = @db_bldginfo_bldg_Id, SunOpen = @SunOpen, SunClose = @SunClose, MonOpen = @MonOpen, MonClose = @MonClose, TueOpen = @TueOpen, TueClose = @TueClose, WedOpen = @WedOpen, WedClose = @WedClose, ThuOpen = @ThuOpen, ThuClose = @ThuClose, FriOpen = @FriOpen, FriClose = @FriClose, SatOpen = @SatOpen, SatClose = @SatClose, SunOpenAll = @SunOpenAll, SunCloseAll = @SunCloseAll, MonOpenAll = @MonOpenAll, MonCloseAll = @MonCloseAll, TueOpenAll = @TueOpenAll, TueCloseAll = @TueCloseAll, WedOpenAll = @WedOpenAll, WedCloseAll = @WedCloseAll, ThuOpenAll = @ThuOpenAll, ThuCloseAll = @ThuCloseAll, FriOpenAll = @FriOpenAll, FriCloseAll = @FriCloseAll, SatOpenAll = @SatOpenAll, SatCloseAll = @SatCloseAll,  db_lastmod_by = @UserId,  db_isuploaded = 'N',  db_status = 'M', db_lastmod_dt =  '" + DateTime.Now.ToString() + "' WHERE db_bldginfo_bldg_Id= @db_bldginfo_bldg_Id";
+                param = new SqlCeParameter[31];
+                strSql = "UPDATE BldgInfoExtended set db_bldginfo_bldg_Id = @db_bldginfo_bldg_Id, SunOpen = @SunOpen, SunClose = @SunClose, MonOpen = @MonOpen, MonClose = @MonClose, TueOpen = @TueOpen, TueClose = @TueClose, WedOpen = @WedOpen, WedClose = @WedClose, ThuOpen = @ThuOpen, ThuClose = @ThuClose, FriOpen = @FriOpen, FriClose = @FriClose, SatOpen = @SatOpen, SatClose = @SatClose, SunOpenAll = @SunOpenAll, SunCloseAll = @SunCloseAll, MonOpenAll = @MonOpenAll, MonCloseAll = @MonCloseAll, TueOpenAll = @TueOpenAll, TueCloseAll = @TueCloseAll, WedOpenAll = @WedOpenAll, WedCloseAll = @WedCloseAll, ThuOpenAll = @ThuOpenAll, ThuCloseAll = @ThuCloseAll, FriOpenAll = @FriOpenAll, FriCloseAll = @FriCloseAll, SatOpenAll = @SatOpenAll, SatCloseAll = @SatCloseAll,  db_lastmod_by = @UserId,  db_isuploaded = 'N',  db_status = 'M', db_lastmod_dt =  @Now WHERE db_bldginfo_bldg_Id= @db_bldginfo_bldg_Id";
             }
 
             // Bldg Id
@@ -219,6 +220,7 @@ namespace BraraVexDA
                 param[ind++] = new SqlCeParameter("@firedept_id", DO.FireDepartmentId);               
             }
             param[ind++] = new SqlCeParameter("@UserId", DO.UserId);
+            param[ind++] = new SqlCeParameter("@Now", DateTime.Now);
             try
             {
                 conn = DBHelper.getConnection();

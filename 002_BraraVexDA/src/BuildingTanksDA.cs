@@ -31,22 +31,22 @@ namespace BraraVexDA
             if (Add)
             {
 
-                // Ten slots: eight shared fields, the fire department id, and the user id that
-                // fills both created-by and last-modified-by.
-                objParam = new SqlCeParameter[10];
+                // Eleven slots: eight shared fields, the fire department id, the user id that
+                // fills both created-by and last-modified-by, and the time that fills both dates.
+                objParam = new SqlCeParameter[11];
                 // A new row starts active ('Y'), not uploaded ('N') and with status 'A'; the
-                // created and last-modified dates are the same local time text.
+                // created and last-modified dates are the same @Now time.
                 Query = "INSERT INTO BldgTanks (tank_ser_id, db_bldginfo_bldg_Id,  tank_no, tank_gal_capacity, tank_content, "
                     + "special_notes, tank_type, sort_order,  db_firedept_id,  db_isactive, db_isuploaded, db_status, "
                     + "db_created_by, db_created_dt, db_lastmod_by, db_lastmod_dt) "
                     + "VALUES (@tank_ser_id, @db_bldginfo_bldg_Id,  @tank_no, @tank_gal_capacity, @tank_content, "
-                    + "@special_notes, @tank_type, @sort_order,  @firedept_id,  'Y', 'N', 'A', @UserId, '" + DateTime.Now.ToString() + "', @UserId, '" + DateTime.Now.ToString() + "')";
+                    + "@special_notes, @tank_type, @sort_order,  @firedept_id,  'Y', 'N', 'A', @UserId, @Now, @UserId, @Now)";
             }
             else
             {
-                // Nine slots: the eight shared fields plus the user id, which must stay last to
-                // match the count.
-                objParam = new SqlCeParameter[9];
+                // Ten slots: the eight shared fields plus the user id and the time, which must
+                // stay last to match the count.
+                objParam = new SqlCeParameter[10];
                 // An update marks the row modified ('M') and not uploaded ('N') again, so the
                 // edited tank is picked up for the next upload; tank_ser_id and the building id
                 // are both the key and set to themselves.
@@ -61,7 +61,7 @@ namespace BraraVexDA
                     + "db_lastmod_by = @UserId,  "
                     + "db_isuploaded = 'N',  "
                     + "db_status = 'M', "
-                    + "db_lastmod_dt =  '" + DateTime.Now.ToString() + "' "
+                    + "db_lastmod_dt =  @Now "
                     + "WHERE tank_ser_id = @tank_ser_id and db_bldginfo_bldg_Id = @db_bldginfo_bldg_Id";
             }
 
@@ -86,6 +86,7 @@ namespace BraraVexDA
             }
 
             objParam[iParamCnt++] = new SqlCeParameter("@UserId", DO.UserId);
+            objParam[iParamCnt++] = new SqlCeParameter("@Now", DateTime.Now);
 
             try
             {
