@@ -45,8 +45,6 @@ namespace SqlStandIn
             connection.Open();
         }
 
-        public int? ReturnValue { get; private set; }
-
         public bool InTransaction
         {
             get { return transactionDepth > 0; }
@@ -62,7 +60,6 @@ namespace SqlStandIn
 
         public List<ResultSet> Execute(string batch, IList<Param> parameters)
         {
-            ReturnValue = null;
             currentBatch = batch;
             List<ResultSet> results = new List<ResultSet>();
             Scope scope = new Scope();
@@ -405,10 +402,8 @@ namespace SqlStandIn
                 else if (exec.Arguments.Count == 0 && caller.Variables.ContainsKey(parameter.Name))
                     caller.Variables[parameter.Name].Value = scope.Variables[parameter.Name].Value;
             }
-            int returned = scope.ReturnValue ?? 0;
             if (exec.ResultVariable != null)
-                Assign(caller, exec.ResultVariable, returned);
-            ReturnValue = returned;
+                Assign(caller, exec.ResultVariable, scope.ReturnValue ?? 0);
         }
 
         /// <summary>The columns of a table with their T-SQL types, or null when there is no such table.</summary>

@@ -195,8 +195,7 @@ namespace SqlStandIn
         {
             if (raw == null || raw == DBNull.Value)
                 return DBNull.Value;
-            Type type = ClrType;
-            if (type == typeof(string))
+            if (ClrType == typeof(string))
                 return System.Convert.ToString(raw, CultureInfo.InvariantCulture);
             return Convert(raw, this);
         }

@@ -156,10 +156,10 @@ namespace SqlStandIn
                 else if (token.Is("CAST") && call)
                 {
                     int close = Match(tokens, i + 1);
-                    int As = LastAtDepth(tokens, i + 2, close, "AS");
-                    string type = TypeText(tokens, As + 1, close);
-                    string cast = "tsql_cast(" + Translate(tokens, i + 2, As) + ", " + Literal(type) + ")";
-                    Type clrType = SqlType.Parse(tokens[As + 1].Text, new string[0]).ClrType;
+                    int asIndex = LastAtDepth(tokens, i + 2, close, "AS");
+                    string type = TypeText(tokens, asIndex + 1, close);
+                    string cast = "tsql_cast(" + Translate(tokens, i + 2, asIndex) + ", " + Literal(type) + ")";
+                    Type clrType = SqlType.Parse(tokens[asIndex + 1].Text, new string[0]).ClrType;
                     if (clrType == typeof(int) || clrType == typeof(long) || clrType == typeof(short) || clrType == typeof(byte) || clrType == typeof(bool))
                         cast = "CAST(" + cast + " AS INTEGER)";
                     else if (clrType == typeof(double) || clrType == typeof(float) || clrType == typeof(decimal))
@@ -307,7 +307,6 @@ namespace SqlStandIn
             {
                 if (i < tokens.Count && tokens[i].Is("INTO"))
                     i++;
-                int nameAt = i;
                 string table = ObjectName(tokens, ref i);
                 List<KeyValuePair<string, SqlType>> columns = tableColumns(table);
                 if (columns == null)

@@ -22,14 +22,6 @@ namespace System.Data.SqlServerCe
         public override bool DesignTimeVisible { get; set; }
         public override UpdateRowSource UpdatedRowSource { get; set; }
 
-        public new SqlCeConnection Connection
-        {
-            get { return connection; }
-            set { connection = value; }
-        }
-
-        public new SqlCeParameterCollection Parameters { get { return parameters; } }
-
         public new SqlCeTransaction Transaction { get; set; }
 
         protected override DbConnection DbConnection
@@ -70,11 +62,6 @@ namespace System.Data.SqlServerCe
                 if (result.Columns != null && result.Columns.Count > 0)
                     return result.Rows.Count > 0 ? result.Rows[0][0] : null;
             return null;
-        }
-
-        public new SqlCeDataReader ExecuteReader()
-        {
-            return ExecuteReader(CommandBehavior.Default);
         }
 
         public new SqlCeDataReader ExecuteReader(CommandBehavior behavior)

@@ -12,8 +12,6 @@ namespace System.Data.SqlServerCe
         internal Engine Engine;
         internal SqlCeTransaction Transaction;
 
-        public SqlCeConnection() { }
-
         public SqlCeConnection(string connectionString)
         {
             this.connectionString = connectionString;
@@ -66,11 +64,6 @@ namespace System.Data.SqlServerCe
         public override void ChangeDatabase(string databaseName)
         {
             throw new NotSupportedException();
-        }
-
-        public new SqlCeTransaction BeginTransaction()
-        {
-            return (SqlCeTransaction)BeginDbTransaction(IsolationLevel.Unspecified);
         }
 
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)

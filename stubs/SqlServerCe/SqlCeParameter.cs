@@ -27,12 +27,6 @@ namespace System.Data.SqlServerCe
             Size = size;
         }
 
-        public SqlDbType SqlDbType
-        {
-            get { return sqlDbType ?? SqlDbType.NVarChar; }
-            set { sqlDbType = value; }
-        }
-
         public override DbType DbType { get; set; } = DbType.String;
 
         public override ParameterDirection Direction { get; set; } = ParameterDirection.Input;

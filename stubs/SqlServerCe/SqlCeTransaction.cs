@@ -14,8 +14,6 @@ namespace System.Data.SqlServerCe
             this.isolationLevel = isolationLevel;
         }
 
-        public new SqlCeConnection Connection { get { return connection; } }
-
         protected override DbConnection DbConnection { get { return connection; } }
 
         public override IsolationLevel IsolationLevel { get { return isolationLevel; } }
