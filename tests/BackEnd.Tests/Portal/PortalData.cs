@@ -39,7 +39,7 @@ namespace BackEnd.Tests.Portal
         internal static void AddClerk(int id, int department, bool admin)
         {
             Execute("insert into Tbl_App_Users (db_app_user_id, db_firestat_id, db_firedept_id, db_app_login_name, db_app_user_fname, db_app_user_lname, db_app_user_email, db_app_user_pwd, db_app_created_by, db_app_created_dt, db_app_lastmod_by, db_app_lastmod_dt, db_app_isactive) values (@p0, 1, @p1, @p2, 'Cal', 'Clerk', @p3, @p4, 1, @p5, 1, @p5, 'Y')",
-                id, department, "clerk" + id, "clerk" + id + "@example.org", new PassManipulation().passEncrypted("clerkpass").ToString(), Now);
+                id, department, "clerk" + id, "clerk" + id + "@example.org", new PassManipulation().passEncrypted("clerkpass"), Now);
             if (!admin)
                 return;
             Execute("insert into Tbl_Role_Master (db_rolemast_role_id, db_rolemast_role_name, db_firedept_id, db_rolemast_created_by, db_rolemast_created_dt, db_rolemast_lastmod_by, db_rolemast_lastmod_dt, db_rolemast_isactive) values (@p0, 'Residential PrePlan Admin', @p1, 1, @p2, 1, @p2, 'Y')", id, department, Now);

@@ -136,7 +136,7 @@ namespace BackEnd.Tests.Workflows
             new AppUsersHandler().Insert(new AppUsers
             {
                 db_app_user_id = AdminId, db_firestat_id = 1, db_firedept_id = Id, db_app_login_name = "chief",
-                db_app_user_pwd = new PassManipulation().passEncrypted("secret").ToString(), db_app_user_email = AdminEmail,
+                db_app_user_pwd = new PassManipulation().passEncrypted("secret"), db_app_user_email = AdminEmail,
                 db_app_created_by = AdminId, db_app_created_dt = Now, db_app_lastmod_by = AdminId, db_app_lastmod_dt = Now,
                 db_app_acctenabled = "Y", db_app_isactive = "Y", db_app_isuploaded = "Y", db_app_user_Status = "A"
             });
