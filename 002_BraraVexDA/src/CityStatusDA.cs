@@ -695,9 +695,7 @@ namespace BraraVexDA
                 parameters[0] = new SqlCeParameter("@mesg_id", doMesg.MessageId);
                 parameters[1] = new SqlCeParameter("@mesg_catg", doMesg.CategoryId);
                 parameters[2] = new SqlCeParameter("@mesg", doMesg.Message);
-                // doMesg must actually be a PrePlanInspDO; any other MessageDO throws
-                // InvalidCastException here.
-                parameters[3] = new SqlCeParameter("@createdby", ((PrePlanInspDO)doMesg).CreatedBy);
+                parameters[3] = new SqlCeParameter("@createdby", doMesg.CreatedBy);
                 parameters[4] = new SqlCeParameter("@createdon", dt);
                 parameters[5] = new SqlCeParameter("@firedept_id", doMesg.FireDeptId);
 

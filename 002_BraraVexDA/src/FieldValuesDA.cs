@@ -287,14 +287,12 @@ namespace BraraVexDA
 
                 SqlCeParameter[] param = new SqlCeParameter[3];
         
-                string STR_UPDATE = SP_DELETEFIELDVALUE;
-                
                 param[0] = new SqlCeParameter("@db_isactive", isActive);
                 param[1] = new SqlCeParameter("@db_lastmod_by", LastModifiedBy);
                 param[2] = new SqlCeParameter("@db_sr_no", SerialNo);
             
                 connection = DBHelper.getConnection();
-                DBHelper.ExecuteNonQuery(connection, STR_UPDATE, param);
+                DBHelper.ExecuteNonQuery(connection, SP_DELETEFIELDVALUE, param);
 
                param = null;
             }
@@ -837,8 +835,7 @@ namespace BraraVexDA
                     param[0] = new SqlCeParameter("@db_seq_no", i);
                     param[1] = new SqlCeParameter("@db_sr_no", SerialNos[i - 1]);
 
-                    string STR_UPDATE = SP_UPDATEFIELDSEQNO;
-                    DBHelper.ExecuteNonQuery(connection, STR_UPDATE, param);
+                    DBHelper.ExecuteNonQuery(connection, SP_UPDATEFIELDSEQNO, param);
                 }
 
                 param = null;

@@ -113,9 +113,7 @@ namespace BraraVexHandler
          /// </summary>
          public System.Collections.ArrayList GetAddtlDepartmentIdsForSync()
         {
-            System.Collections.ArrayList aList;
-            aList = GetAddtlFireDepartmentsFromFile();
-            return aList;  
+            return GetAddtlFireDepartmentsFromFile();
           
         }
     }

@@ -238,13 +238,13 @@ namespace BradaNix.Reports {
 
 			// assign banded detail report datasource in code
 			subHazmatStorageTanks.Report = new HazmatStorageTanks();
-			((HazmatStorageTanks)subHazmatStorageTanks.Report).DataSource = TanksDtl;
+			subHazmatStorageTanks.Report.DataSource = TanksDtl;
 
 			// Same pattern as the tanks subreport: a fresh HazmatContainers instance and data
 			// source each time the detail formats. A null HazardContainersDtl is passed through
 			// unchanged.
 			subHazmatContainers.Report = new HazmatContainers();
-			((HazmatContainers)subHazmatContainers.Report).DataSource = HazardContainersDtl;
+			subHazmatContainers.Report.DataSource = HazardContainersDtl;
 		}
 
 		private void HazardousMaterial_ReportStart(object sender, System.EventArgs e) {

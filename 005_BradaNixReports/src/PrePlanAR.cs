@@ -1027,7 +1027,7 @@ namespace BradaNix.Reports
             // The attached files are bound as the sub-report's DataSource, so it prints one detail
             // row per row of Files, unlike the other sections, which take named properties.
             subFileAttachments.Report = new FileAttachments2();
-                ((FileAttachments2)subFileAttachments.Report).DataSource = Files;
+                subFileAttachments.Report.DataSource = Files;
 
         }
         /// <summary>

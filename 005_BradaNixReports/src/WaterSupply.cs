@@ -63,7 +63,7 @@ namespace BradaNix.Reports
             // created each time the detail formats; this must come before the cast below, which
             // would otherwise dereference null.
             subHydrants.Report = new Hydrants();
-            ((Hydrants)subHydrants.Report).DataSource = HydrantsDtl;
+            subHydrants.Report.DataSource = HydrantsDtl;
         }
 
         protected override void Dispose(bool disposing)

@@ -39,8 +39,7 @@ namespace BraraVexLib
 					XmlNodeList sync=nodes[0].ChildNodes;
 					if(sync==null || sync.Count<2)
 						return intv;
-					string auto=(string)sync[1].InnerText;
-					intv=auto;
+					intv=sync[1].InnerText;
 					intv=intv.Substring(0,(intv.Length>4 ? 4 : intv.Length));
 				}
 			}
@@ -71,7 +70,7 @@ namespace BraraVexLib
 					XmlNodeList sync=nodes[0].ChildNodes;
 					if(sync==null || sync.Count<3)
 						return next;
-					next=(string)sync[2].InnerText;
+					next=sync[2].InnerText;
 				}
 			}catch{}
 			finally
@@ -99,7 +98,7 @@ namespace BraraVexLib
 					XmlNodeList sync=nodes[0].ChildNodes;
 					if(sync==null || sync.Count<1)
 						return url;
-					url=(string)sync[0].InnerText;
+					url=sync[0].InnerText;
 				}
 			}catch{}
 			finally
