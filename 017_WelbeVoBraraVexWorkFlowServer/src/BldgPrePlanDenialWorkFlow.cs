@@ -72,7 +72,7 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
             {
                 CommercialUsersHandler commercialUsersHandler = new CommercialUsersHandler();
                 List<CommercialUsers> comUsers = commercialUsersHandler.GetListBydb_bldginfo_bldg_Id(bldgPrePlan.db_bldginfo_bldg_Id);
-                bool srtEmdSnt = false;
+                bool emailSent = false;
                 if (comUsers != null && comUsers.Count > 0)
                 {
                     foreach (CommercialUsers comUser in comUsers)
@@ -83,13 +83,13 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
                         if (comUser.db_email != null && comUser.db_email.IndexOf("@") != -1)
                         {
                             SendEmail(bldgPrePlan, bldgInfo, comUser);
-                            srtEmdSnt = true;
+                            emailSent = true;
                         }
                     }
                 }
                 // The administrator is emailed only when no contact had a usable address. That
                 // covers a null list, an empty list, and a list where every address lacks "@".
-                if (!srtEmdSnt)
+                if (!emailSent)
                 {
                     SendAdminEmail(bldgPrePlan, bldgInfo, userId);
                 }
@@ -128,7 +128,7 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
             {
                 CommercialUsersHandler commercialUsersHandler = new CommercialUsersHandler();
                 List<CommercialUsers> comUsers = commercialUsersHandler.GetListBydb_bldginfo_bldg_Id(bldgPrePlan.db_bldginfo_bldg_Id);
-                bool srtEmdSnt = false;
+                bool emailSent = false;
                 if (comUsers != null && comUsers.Count > 0)
                 {
                     foreach (CommercialUsers comUser in comUsers)
@@ -136,11 +136,11 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
                         if (comUser.db_email != null && comUser.db_email.IndexOf("@") != -1)
                         {
                             SendChargeEmail(bldgPrePlan, bldgInfo, comUser);
-                            srtEmdSnt = true;
+                            emailSent = true;
                         }
                     }
                 }
-                if (!srtEmdSnt)
+                if (!emailSent)
                 {
                     SendChargeAdminEmail(bldgPrePlan, bldgInfo, userId);
                 }
@@ -180,7 +180,6 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
             bldgPrePlanHdlr.Update(bldgPrePlan);
         }
 
-        // UAT 55
         public String db_bldginfo_stateLookup(BldgInfo item)
         {
             String val = "";
@@ -219,12 +218,10 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
                         + bldgInfo.db_bldginfo_bldg_name + " \n"
                         + bldgInfo.db_bldginfo_addr_no + " " + bldgInfo.db_bldginfo_street_name + " \n"
                         + bldgInfo.db_bldginfo_city + ", " + db_bldginfo_stateLookup(bldgInfo) + " " + bldgInfo.db_bldginfo_zip_code + " \n \n";
-                    // US 40
                     if (bldgPrePlan.Notes != null)
                     {
                         msg = msg + bldgPrePlan.Notes + " \n\n";
                     }
-                    // US 40 - End
                     msg = msg + "Please log back into your account, and correct the above inconsistencies or discrepancies. \n" +
                         "At any time if you need to update your information within this calendar year, please do so, you will not be charged, and it will keep your information as up to date as possible. \n \n";
 
@@ -265,12 +262,10 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
                 // null, the address block follows the reason line directly.
                 String msg = "Sorry, but your pre-plan for the property address below, was not approved by the Maple Valley Safety District for the calendar year of "
                         + bldgPrePlan.Year.ToString() + " for the following reasons: \n \n";
-                // US 40
                 if (bldgPrePlan.Notes != null)
                 {
                     msg = msg + bldgPrePlan.Notes + " \n\n";
                 }
-                // US 40 - End
                 msg = msg + comUser.db_firstname + " " + comUser.db_lastname + " \n"
                  + bldgInfo.db_bldginfo_bldg_name + " \n"
                  + bldgInfo.db_bldginfo_addr_no + " " + bldgInfo.db_bldginfo_street_name + " \n"
@@ -315,12 +310,10 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
                 // their account.
                 String msg = "Sorry, but your pre-plan check payment for the property address below, was not approved by the Maple Valley Safety District for the calendar year of "
                         + bldgPrePlan.Year.ToString() + " for the following reasons: \n\n\n";
-                // US 40
                 if (bldgPrePlan.Notes != null)
                 {
                     msg = msg + bldgPrePlan.Notes + " \n\n";
                 }
-                // US 40 - End
                 msg = msg + comUser.db_firstname + " " + comUser.db_lastname + " \n"
                  + bldgInfo.db_bldginfo_bldg_name + " \n"
                  + bldgInfo.db_bldginfo_addr_no + " " + bldgInfo.db_bldginfo_street_name + " \n"
@@ -376,12 +369,10 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
                     String msg = "Email address is unknown for user responsible for this building. Below is a copy of the email that should be send to the user.\n\n -------------------------------------------------------------------------------------- \n"
                         + "Sorry, but your pre-plan check payment for the property address below, was not approved by the Maple Valley Safety District for the calendar year of "
                         + bldgPrePlan.Year.ToString() + " for the following reasons: \n\n \n";
-                    // US 40
                     if (bldgPrePlan.Notes != null)
                     {
                         msg = msg + bldgPrePlan.Notes + " \n\n";
                     }
-                    // US 40 - End
                     msg = msg + bldgInfo.db_bldginfo_bldg_name + " \n"
                         + bldgInfo.db_bldginfo_addr_no + " " + bldgInfo.db_bldginfo_street_name + " \n"
                         + bldgInfo.db_bldginfo_city + ", " + db_bldginfo_stateLookup(bldgInfo) + " " + bldgInfo.db_bldginfo_zip_code + " \n \n";
@@ -427,12 +418,10 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
 
                 String msg = "Pre-plan for the property address below, was not approved by the Maple Valley Safety District for the calendar year of "
                         + bldgPrePlan.Year.ToString() + " for the following reasons: \n \n";
-                // US 40
                 if (bldgPrePlan.Notes != null)
                 {
                     msg = msg + bldgPrePlan.Notes + " \n\n";
                 }
-                // US 40 - End
                 msg = msg + bldgInfo.db_bldginfo_bldg_name + " \n"
                  + bldgInfo.db_bldginfo_addr_no + " " + bldgInfo.db_bldginfo_street_name + " \n"
                  + bldgInfo.db_bldginfo_city + ", " + db_bldginfo_stateLookup(bldgInfo) + " " + bldgInfo.db_bldginfo_zip_code + " \n \n";
@@ -523,7 +512,7 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
                 // Contacts are looked up by building id, and the denied building stays readable
                 // here even though it is now inactive.
                 List<CommercialUsers> comUsers = commercialUsersHandler.GetListBydb_bldginfo_bldg_Id(bldgInfo.db_bldginfo_bldg_Id);
-                bool srtEmdSnt = false;
+                bool emailSent = false;
                 if (comUsers != null && comUsers.Count > 0)
                 {
                     foreach (CommercialUsers comUser in comUsers)
@@ -533,11 +522,11 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
                             // Address emails take the caller's notes directly, because no pre-plan
                             // object is involved.
                             SendAddrEmail(notes, bldgInfo, comUser);
-                            srtEmdSnt = true;
+                            emailSent = true;
                         }
                     }
                 }
-                if (!srtEmdSnt)
+                if (!emailSent)
                 {
                     SendAddrAdminEmail(notes, bldgInfo, userId);
                 }
@@ -563,12 +552,10 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
                 // This text has no calendar year because an address denial is not tied to a yearly
                 // pre-plan.
                 String msg = "Sorry, but property address below, was not approved by the Maple Valley Safety District for the following reasons: \n\n\n";
-                // US 40
                 if (notes != null)
                 {
                     msg = msg + notes + " \n\n";
                 }
-                // US 40 - End
                 msg = msg + comUser.db_firstname + " " + comUser.db_lastname + " \n"
                  + bldgInfo.db_bldginfo_bldg_name + " \n"
                  + bldgInfo.db_bldginfo_addr_no + " " + bldgInfo.db_bldginfo_street_name + " \n"
@@ -618,12 +605,10 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
                     // usable address was found.
                     String msg = "Email address is unknown for user responsible for this building. Below is a copy of the email that should be send to the user.\n\n -------------------------------------------------------------------------------------- \n"
                         + "Sorry, but property address below, was not approved by the Maple Valley Safety District for the following reasons: \n\n\n";
-                    // US 40
                     if (notes != null)
                     {
                         msg = msg + notes + " \n\n";
                     }
-                    // US 40 - End
                     msg = msg + bldgInfo.db_bldginfo_bldg_name + " \n"
                         + bldgInfo.db_bldginfo_addr_no + " " + bldgInfo.db_bldginfo_street_name + " \n"
                         + bldgInfo.db_bldginfo_city + ", " + db_bldginfo_stateLookup(bldgInfo) + " " + bldgInfo.db_bldginfo_zip_code + " \n \n";
