@@ -15,8 +15,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public virtual List<BldgInfo> GetAll()
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetAll(
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetAll(
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfo(reader));
@@ -27,8 +27,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public virtual BldgInfo GetBydb_bldginfo_bldg_Id(Guid db_bldginfo_bldg_Id)
         {
             BldgInfo returnValue = null;
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetBydb_bldginfo_bldg_Id(db_bldginfo_bldg_Id,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetBydb_bldginfo_bldg_Id(db_bldginfo_bldg_Id,
             delegate(IDataReader reader)
             {
                 returnValue = GetBldgInfo(reader);
@@ -38,20 +38,20 @@ namespace WelbeVo.BraraVex.Handler.Server
 
         public virtual void Insert(BldgInfo item)
         {
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.Insert(item.db_bldginfo_bldg_Id, item.db_bldginfo_bldg_name, item.db_bldginfo_addr_no, item.db_bldginfo_street_pfx, item.db_bldginfo_street_name, item.db_bldginfo_street_type, item.db_bldginfo_addr2, item.db_bldginfo_city, item.db_bldginfo_state, item.db_bldginfo_zip_code, item.db_bldginfo_parcel_no, item.db_bldginfo_occu_id, item.db_bldginfo_preplan_dt, item.db_bldginfo_firefighter, item.db_bldginfo_fire_station, item.db_bldginfo_insp_district, item.db_bldginfo_response_dist, item.db_bldginfo_suit, item.db_bldginfo_Box, item.db_bldginfo_County, item.db_bldginfo_Township, item.db_bldginfo_firedept_id, item.db_bldginfo_created_by, item.db_bldginfo_created_dt, item.db_bldginfo_lastmod_by, item.db_bldginfo_lastmod_dt, item.db_bldginfo_isactive, item.db_bldginfo_isuploaded, item.db_bldginfo_status);
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.Insert(item.db_bldginfo_bldg_Id, item.db_bldginfo_bldg_name, item.db_bldginfo_addr_no, item.db_bldginfo_street_pfx, item.db_bldginfo_street_name, item.db_bldginfo_street_type, item.db_bldginfo_addr2, item.db_bldginfo_city, item.db_bldginfo_state, item.db_bldginfo_zip_code, item.db_bldginfo_parcel_no, item.db_bldginfo_occu_id, item.db_bldginfo_preplan_dt, item.db_bldginfo_firefighter, item.db_bldginfo_fire_station, item.db_bldginfo_insp_district, item.db_bldginfo_response_dist, item.db_bldginfo_suit, item.db_bldginfo_Box, item.db_bldginfo_County, item.db_bldginfo_Township, item.db_bldginfo_firedept_id, item.db_bldginfo_created_by, item.db_bldginfo_created_dt, item.db_bldginfo_lastmod_by, item.db_bldginfo_lastmod_dt, item.db_bldginfo_isactive, item.db_bldginfo_isuploaded, item.db_bldginfo_status);
         }
 
         public virtual int Update(BldgInfo item)
         {
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            return dataAcccess.Update(item.db_bldginfo_bldg_Id, item.db_bldginfo_bldg_name, item.db_bldginfo_addr_no, item.db_bldginfo_street_pfx, item.db_bldginfo_street_name, item.db_bldginfo_street_type, item.db_bldginfo_addr2, item.db_bldginfo_city, item.db_bldginfo_state, item.db_bldginfo_zip_code, item.db_bldginfo_parcel_no, item.db_bldginfo_occu_id, item.db_bldginfo_preplan_dt, item.db_bldginfo_firefighter, item.db_bldginfo_fire_station, item.db_bldginfo_insp_district, item.db_bldginfo_response_dist, item.db_bldginfo_suit, item.db_bldginfo_Box, item.db_bldginfo_County, item.db_bldginfo_Township, item.db_bldginfo_firedept_id, item.db_bldginfo_created_by, item.db_bldginfo_created_dt, item.db_bldginfo_lastmod_by, item.db_bldginfo_lastmod_dt, item.db_bldginfo_isactive, item.db_bldginfo_isuploaded, item.db_bldginfo_status);
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            return dataAccess.Update(item.db_bldginfo_bldg_Id, item.db_bldginfo_bldg_name, item.db_bldginfo_addr_no, item.db_bldginfo_street_pfx, item.db_bldginfo_street_name, item.db_bldginfo_street_type, item.db_bldginfo_addr2, item.db_bldginfo_city, item.db_bldginfo_state, item.db_bldginfo_zip_code, item.db_bldginfo_parcel_no, item.db_bldginfo_occu_id, item.db_bldginfo_preplan_dt, item.db_bldginfo_firefighter, item.db_bldginfo_fire_station, item.db_bldginfo_insp_district, item.db_bldginfo_response_dist, item.db_bldginfo_suit, item.db_bldginfo_Box, item.db_bldginfo_County, item.db_bldginfo_Township, item.db_bldginfo_firedept_id, item.db_bldginfo_created_by, item.db_bldginfo_created_dt, item.db_bldginfo_lastmod_by, item.db_bldginfo_lastmod_dt, item.db_bldginfo_isactive, item.db_bldginfo_isuploaded, item.db_bldginfo_status);
         }
 
         public virtual int DeleteBydb_bldginfo_bldg_Id(Guid db_bldginfo_bldg_Id)
         {
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            return dataAcccess.DeleteBydb_bldginfo_bldg_Id(db_bldginfo_bldg_Id);
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            return dataAccess.DeleteBydb_bldginfo_bldg_Id(db_bldginfo_bldg_Id);
         }
 
         private BldgInfo GetBldgInfoDefault(IDataReader reader)
@@ -263,15 +263,15 @@ namespace WelbeVo.BraraVex.Handler.Server
             catch (Exception)
             {
             }
-            int idxVal = 0;
+            int mailingStateId = 0;
             try
             {
-                idxVal = DBHelper.GetColumnValue<int?>(reader, "db_mailing_state").Value;
+                mailingStateId = DBHelper.GetColumnValue<int?>(reader, "db_mailing_state").Value;
             }
             catch (Exception)
             {
             }
-            item.MailingState = db_bldginfo_stateLookup(idxVal);
+            item.MailingState = db_bldginfo_stateLookup(mailingStateId);
 
             return item;
         }
@@ -378,24 +378,24 @@ namespace WelbeVo.BraraVex.Handler.Server
             return item;
         }
 
-        public String db_bldginfo_stateLookup(int item)
+        public String db_bldginfo_stateLookup(int stateId)
         {
-            String setb_state_name = "";
+            String stateName = "";
             StateMasterHandler oStateMaster = new StateMasterHandler();
-            StateMaster oListItem = oStateMaster.GetBydb_state_id(item);
+            StateMaster oListItem = oStateMaster.GetBydb_state_id(stateId);
             if (oListItem != null)
             {
-                setb_state_name = oListItem.db_state_name;
+                stateName = oListItem.db_state_name;
             }
-            return setb_state_name;
+            return stateName;
         }
 
 
         public List<BldgInfo> GetBuildingsByAddress(BldgInfo bldgInfo, int year)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetBuildingsByAddress(bldgInfo,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetBuildingsByAddress(bldgInfo,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfo(reader));
@@ -406,8 +406,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetBldgConflicts(int firedeptId, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetBldgConflicts(firedeptId, bldgInfo,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetBldgConflicts(firedeptId, bldgInfo,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoConflict(reader));
@@ -418,8 +418,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetConflictingPrePlansDtl(int firedeptId, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetConflictingPrePlansDtl(firedeptId, bldgInfo,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetConflictingPrePlansDtl(firedeptId, bldgInfo,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoExp(reader));
@@ -430,8 +430,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetTotalPrePlans(int firedeptId, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetTotalPrePlansExp(firedeptId, bldgInfo,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetTotalPrePlansExp(firedeptId, bldgInfo,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoExp(reader));
@@ -442,8 +442,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetTotalPrePlansExp(int firedeptId, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetTotalPrePlansExp(firedeptId, bldgInfo,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetTotalPrePlansExp(firedeptId, bldgInfo,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoExp(reader));
@@ -454,12 +454,12 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetAllPrePlansForPdf(int firedeptId, BldgInfo bldgInfo, string activeStr)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            PrePlanPDFHandler prePlanRepair = new PrePlanPDFHandler();
-            Hashtable pdfSize = prePlanRepair.GetFDLatestPrePlanPdfSize(firedeptId);
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            PrePlanPDFHandler prePlanPdfHandler = new PrePlanPDFHandler();
+            Hashtable pdfSize = prePlanPdfHandler.GetFDLatestPrePlanPdfSize(firedeptId);
 
 
-            dataAcccess.GetAllPrePlansForPdf(firedeptId, bldgInfo, activeStr, delegate(IDataReader reader)
+            dataAccess.GetAllPrePlansForPdf(firedeptId, bldgInfo, activeStr, delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoForPdf(pdfSize, reader));
             });
@@ -470,10 +470,10 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetAllPrePlansWithHazmat(string firedeptIds, BldgInfo bldgInfo, string activeStr)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
             BldgDtlsExtendedHandler oBldgDtlsExtendedHandler = new BldgDtlsExtendedHandler();
             Hashtable bldgHazmat = oBldgDtlsExtendedHandler.GetBldgHazmat(firedeptIds);
-            dataAcccess.GetAllPrePlans(firedeptIds, bldgInfo, activeStr, delegate(IDataReader reader)
+            dataAccess.GetAllPrePlans(firedeptIds, bldgInfo, activeStr, delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoWithHazmat(bldgHazmat, reader));
             });
@@ -484,8 +484,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public short GetPrePlanCount(int firedeptId, string activeStr)
         {
             short returnValue = 0;
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetPrePlanCount(firedeptId, activeStr,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetPrePlanCount(firedeptId, activeStr,
             delegate(IDataReader reader)
             {
                 returnValue = GetPrePlanCount(reader);
@@ -496,8 +496,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public short GetPrePlanCount(string firedeptIDS, string activeStr)
         {
             short returnValue = 0;
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetPrePlanCount(firedeptIDS, activeStr, 
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetPrePlanCount(firedeptIDS, activeStr, 
             delegate(IDataReader reader)
             {
                 returnValue = GetPrePlanCount(reader);
@@ -507,8 +507,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetConflictingPrePlansDtlExp(int firedeptId, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetConflictingPrePlansDtlExp(firedeptId, bldgInfo,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetConflictingPrePlansDtlExp(firedeptId, bldgInfo,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoExp(reader));
@@ -525,8 +525,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetPendingPrePlans(int fireDeptID, int year, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetPendingPrePlans(fireDeptID, year,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetPendingPrePlans(fireDeptID, year,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoSpecial(reader));
@@ -537,8 +537,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetPendingPrePlansExp(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetPendingPrePlansExp(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetPendingPrePlansExp(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoExp(reader));
@@ -555,8 +555,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetApprovedPrePlans(int fireDeptID, int year, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetApprovedPrePlans(fireDeptID, year,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetApprovedPrePlans(fireDeptID, year,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoSpecial(reader));
@@ -567,8 +567,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetApprovedPrePlansExp(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetApprovedPrePlansExp(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetApprovedPrePlansExp(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoExp(reader));
@@ -585,8 +585,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetCompletedPrePlans(int fireDeptID, int year, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetCompletedPrePlans(fireDeptID, year,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetCompletedPrePlans(fireDeptID, year,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoSpecial(reader));
@@ -597,8 +597,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetVacantPrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetVacantPrePlansExp(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetVacantPrePlansExp(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoExp(reader));
@@ -609,8 +609,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetAllPrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetAllPrePlans(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetAllPrePlans(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoExp(reader));
@@ -621,8 +621,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetCompletedPrePlansExp(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetCompletedPrePlansExp(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetCompletedPrePlansExp(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoExp(reader));
@@ -633,8 +633,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetVacantPrePlansExp(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetVacantPrePlansExp(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetVacantPrePlansExp(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoExp(reader));
@@ -645,8 +645,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetBuildingsWithoutCommUser(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetBuildingsWithoutCommUser(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetBuildingsWithoutCommUser(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoExp(reader));
@@ -657,8 +657,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetInactivePrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetInactivePrePlansExp(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetInactivePrePlansExp(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoExp(reader));
@@ -669,8 +669,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetInactivePrePlansExp(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetInactivePrePlansExp(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetInactivePrePlansExp(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoExp(reader));
@@ -681,8 +681,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetNewAddresses(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetNewAddresses(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetNewAddresses(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoExp(reader));
@@ -693,8 +693,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetNewAddressesExp(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetNewAddresses(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetNewAddresses(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoExp(reader));
@@ -705,8 +705,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetActivePrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetActivePrePlansExp(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetActivePrePlansExp(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoExp(reader));
@@ -717,8 +717,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetUniqueAddr(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetUniqueAddr(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetUniqueAddr(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetUniqueAddrBldgInfo(reader));
@@ -729,8 +729,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetUniquePrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetUniquePrePlans(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetUniquePrePlans(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoExp(reader));
@@ -741,8 +741,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetActivePrePlansExp(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetActivePrePlansExp(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetActivePrePlansExp(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoExp(reader));
@@ -759,8 +759,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetDeniedPrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetDeniedPrePlans(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetDeniedPrePlans(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoSpecial(reader));
@@ -771,8 +771,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetDeniedPrePlansExp(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetDeniedPrePlansExp(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetDeniedPrePlansExp(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoExp(reader));
@@ -789,8 +789,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetNotPaidPrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetNotPaidPrePlans(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetNotPaidPrePlans(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoSpecial(reader));
@@ -801,8 +801,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetNotPaidPrePlansExp(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetNotPaidPrePlansExp(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetNotPaidPrePlansExp(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoExp(reader));
@@ -819,8 +819,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetCheckPrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetCheckPrePlans(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetCheckPrePlans(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoSpecial(reader));
@@ -831,8 +831,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetCheckPrePlansExp(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetCheckPrePlansExp(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetCheckPrePlansExp(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoExp(reader));
@@ -849,8 +849,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetCheckApprPrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetCheckApprPrePlans(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetCheckApprPrePlans(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoSpecial(reader));
@@ -861,8 +861,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetCheckApprPrePlansExp(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetCheckApprPrePlansExp(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetCheckApprPrePlansExp(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoExp(reader));
@@ -873,8 +873,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetPendingRegistrations(int fireDeptID)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetPendingRegistrations(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetPendingRegistrations(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfo(reader));
@@ -891,8 +891,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetNotStartedPrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetNotStartedPrePlans(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetNotStartedPrePlans(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfo(reader));
@@ -903,8 +903,8 @@ namespace WelbeVo.BraraVex.Handler.Server
         public List<BldgInfo> GetNotStartedPrePlansExp(int fireDeptID, BldgInfo bldgInfo)
         {
             List<BldgInfo> returnValue = new List<BldgInfo>();
-            BldgInfoDataAccess dataAcccess = new BldgInfoDataAccess();
-            dataAcccess.GetNotStartedPrePlansExp(fireDeptID,
+            BldgInfoDataAccess dataAccess = new BldgInfoDataAccess();
+            dataAccess.GetNotStartedPrePlansExp(fireDeptID,
             delegate(IDataReader reader)
             {
                 returnValue.Add(GetBldgInfoExp(reader));

@@ -158,23 +158,23 @@ namespace WelbeVo.BraraVex.Handler.Server
         /// </summary>
         public int GetMatchingComboBoxItemId(int comboBoxItemIdCopied, int fireDeptId_Matching)
         {
-            int retunValue = 0;
+            int matchingItemId = 0;
             try
             {
                 // The source item is looked up by key alone; its department does not take part in
                 // the match.
-                ComboBoxItems cbItematching = GetBydb_sr_no(comboBoxItemIdCopied);
-                if (cbItematching != null)
+                ComboBoxItems copiedItem = GetBydb_sr_no(comboBoxItemIdCopied);
+                if (copiedItem != null)
                 {
                     //find item with same name and comboboxId
-                    ComboBoxItems cbItem = GetComboBoxItemsByNameBoxId(fireDeptId_Matching, cbItematching.db_item_name, cbItematching.db_combobox_Id);
-                    if (cbItem != null)
-                        retunValue = cbItem.db_sr_no;
+                    ComboBoxItems matchingItem = GetComboBoxItemsByNameBoxId(fireDeptId_Matching, copiedItem.db_item_name, copiedItem.db_combobox_Id);
+                    if (matchingItem != null)
+                        matchingItemId = matchingItem.db_sr_no;
                 }
             }
             catch (Exception)
             { }
-            return retunValue;
+            return matchingItemId;
         }
 
         /// <summary>

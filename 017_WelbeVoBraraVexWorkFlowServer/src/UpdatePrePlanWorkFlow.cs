@@ -283,18 +283,18 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
                     // Addresses are joined with ";". For example, two admins give "a;b", and no
                     // admins, or a null list, leave the recipient string empty.
                     String to = "";
-                    List<string> ff = objAppUsersHandler.GetFireFigterAdminEmails(objCommercialUsersDO.db_firedept_id);
-                    if (ff != null)
+                    List<string> fireAdminEmails = objAppUsersHandler.GetFireFigterAdminEmails(objCommercialUsersDO.db_firedept_id);
+                    if (fireAdminEmails != null)
                     {
-                        for (int i = 0; i < ff.Count; i++)
+                        for (int i = 0; i < fireAdminEmails.Count; i++)
                         {
                             if (to.Equals(""))
                             {
-                                to = ff[i];
+                                to = fireAdminEmails[i];
                             }
                             else
                             {
-                                to = to + ";" + ff[i];
+                                to = to + ";" + fireAdminEmails[i];
                             }
                         }
                     }
