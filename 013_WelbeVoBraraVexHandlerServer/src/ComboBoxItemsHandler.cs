@@ -92,18 +92,18 @@ namespace WelbeVo.BraraVex.Handler.Server
 		private ComboBoxItems GetComboBoxItemsDefault( System.Data.IDataReader reader )
 		{
 			ComboBoxItems returnValue = new ComboBoxItems();
-			returnValue.db_sr_no = (int)DBHelper.GetColumnValue<int>(reader,"db_sr_no");
-			returnValue.db_combobox_Id = (int)DBHelper.GetColumnValue<int>(reader,"db_combobox_Id");
-			returnValue.db_item_name = (string)DBHelper.GetColumnValue<string>(reader,"db_item_name");
-			returnValue.db_seq_no = (int)DBHelper.GetColumnValue<int>(reader,"db_seq_no");
-			returnValue.db_firedeptId = (int)DBHelper.GetColumnValue<int>(reader,"db_firedeptId");
-			returnValue.db_lastmod_by = (int)DBHelper.GetColumnValue<int>(reader,"db_lastmod_by");
-			returnValue.db_created_by = (int)DBHelper.GetColumnValue<int>(reader,"db_created_by");
-			returnValue.db_created_dt = (DateTime)DBHelper.GetColumnValue<DateTime>(reader,"db_created_dt");
- 			returnValue.db_lastmod_on = (DateTime)DBHelper.GetColumnValue<DateTime>(reader,"db_lastmod_on");
-			returnValue.db_isactive = (string)DBHelper.GetColumnValue<string>(reader,"db_isactive");
-			returnValue.db_isuploaded = (string)DBHelper.GetColumnValue<string>(reader,"db_isuploaded");
-			returnValue.db_status = (string)DBHelper.GetColumnValue<string>(reader,"db_status");
+			returnValue.db_sr_no = DBHelper.GetColumnValue<int>(reader,"db_sr_no");
+			returnValue.db_combobox_Id = DBHelper.GetColumnValue<int>(reader,"db_combobox_Id");
+			returnValue.db_item_name = DBHelper.GetColumnValue<string>(reader,"db_item_name");
+			returnValue.db_seq_no = DBHelper.GetColumnValue<int>(reader,"db_seq_no");
+			returnValue.db_firedeptId = DBHelper.GetColumnValue<int>(reader,"db_firedeptId");
+			returnValue.db_lastmod_by = DBHelper.GetColumnValue<int>(reader,"db_lastmod_by");
+			returnValue.db_created_by = DBHelper.GetColumnValue<int>(reader,"db_created_by");
+			returnValue.db_created_dt = DBHelper.GetColumnValue<DateTime>(reader,"db_created_dt");
+ 			returnValue.db_lastmod_on = DBHelper.GetColumnValue<DateTime>(reader,"db_lastmod_on");
+			returnValue.db_isactive = DBHelper.GetColumnValue<string>(reader,"db_isactive");
+			returnValue.db_isuploaded = DBHelper.GetColumnValue<string>(reader,"db_isuploaded");
+			returnValue.db_status = DBHelper.GetColumnValue<string>(reader,"db_status");
 
 			return returnValue;
 		}

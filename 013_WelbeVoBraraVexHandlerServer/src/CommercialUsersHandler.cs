@@ -190,7 +190,7 @@ namespace WelbeVo.BraraVex.Handler.Server
                 db_loginName,
                 delegate(System.Data.IDataReader reader)
                 {
-                    if ((int)DBHelper.GetColumnValue<int>(reader, "cnt") > 0)
+                    if (DBHelper.GetColumnValue<int>(reader, "cnt") > 0)
                     {
                         returnValue = true;
                     }
@@ -214,7 +214,7 @@ namespace WelbeVo.BraraVex.Handler.Server
                 fireDeptId, db_loginName,
                 delegate(System.Data.IDataReader reader)
                 {
-                    if ((int)DBHelper.GetColumnValue<int>(reader, "cnt") > 0)
+                    if (DBHelper.GetColumnValue<int>(reader, "cnt") > 0)
                     {
                         returnValue = true;
                     }
@@ -339,25 +339,25 @@ namespace WelbeVo.BraraVex.Handler.Server
         private CommercialUsers GetCommercialUsersDefault(System.Data.IDataReader reader)
         {
             CommercialUsers returnValue = new CommercialUsers();
-            returnValue.db_user_id = (int)DBHelper.GetColumnValue<int>(reader, "db_user_id");
-            returnValue.db_firedept_id = (int)DBHelper.GetColumnValue<int>(reader, "db_firedept_id");
-            returnValue.db_bldginfo_bldg_Id = (Guid)DBHelper.GetColumnValue<Guid>(reader, "db_bldginfo_bldg_Id");
-            returnValue.db_loginName = (string)DBHelper.GetColumnValue<string>(reader, "db_loginName");
-            returnValue.db_email = (string)DBHelper.GetColumnValue<string>(reader, "db_email");
-            returnValue.db_pwd = (string)DBHelper.GetColumnValue<string>(reader, "db_pwd");
-            returnValue.db_firstname = (string)DBHelper.GetColumnValue<string>(reader, "db_firstname");
-            returnValue.db_midname = (string)DBHelper.GetColumnValue<string>(reader, "db_midname");
-            returnValue.db_lastname = (string)DBHelper.GetColumnValue<string>(reader, "db_lastname");
-            returnValue.db_title = (string)DBHelper.GetColumnValue<string>(reader, "db_title");
-            returnValue.db_phone = (string)DBHelper.GetColumnValue<string>(reader, "db_phone");
-            returnValue.db_isactive = (string)DBHelper.GetColumnValue<string>(reader, "db_isactive");
-            returnValue.db_isuploaded = (string)DBHelper.GetColumnValue<string>(reader, "db_isuploaded");
-            returnValue.db_isvalidated = (string)DBHelper.GetColumnValue<string>(reader, "db_isvalidated");
-            returnValue.db_status = (string)DBHelper.GetColumnValue<string>(reader, "db_status");
-            returnValue.db_created_by = (int)DBHelper.GetColumnValue<int>(reader, "db_created_by");
-            returnValue.db_created_dt = (DateTime)DBHelper.GetColumnValue<DateTime>(reader, "db_created_dt");
-            returnValue.db_lastmod_by = (int)DBHelper.GetColumnValue<int>(reader, "db_lastmod_by");
-            returnValue.db_lastmod_dt = (DateTime)DBHelper.GetColumnValue<DateTime>(reader, "db_lastmod_dt");
+            returnValue.db_user_id = DBHelper.GetColumnValue<int>(reader, "db_user_id");
+            returnValue.db_firedept_id = DBHelper.GetColumnValue<int>(reader, "db_firedept_id");
+            returnValue.db_bldginfo_bldg_Id = DBHelper.GetColumnValue<Guid>(reader, "db_bldginfo_bldg_Id");
+            returnValue.db_loginName = DBHelper.GetColumnValue<string>(reader, "db_loginName");
+            returnValue.db_email = DBHelper.GetColumnValue<string>(reader, "db_email");
+            returnValue.db_pwd = DBHelper.GetColumnValue<string>(reader, "db_pwd");
+            returnValue.db_firstname = DBHelper.GetColumnValue<string>(reader, "db_firstname");
+            returnValue.db_midname = DBHelper.GetColumnValue<string>(reader, "db_midname");
+            returnValue.db_lastname = DBHelper.GetColumnValue<string>(reader, "db_lastname");
+            returnValue.db_title = DBHelper.GetColumnValue<string>(reader, "db_title");
+            returnValue.db_phone = DBHelper.GetColumnValue<string>(reader, "db_phone");
+            returnValue.db_isactive = DBHelper.GetColumnValue<string>(reader, "db_isactive");
+            returnValue.db_isuploaded = DBHelper.GetColumnValue<string>(reader, "db_isuploaded");
+            returnValue.db_isvalidated = DBHelper.GetColumnValue<string>(reader, "db_isvalidated");
+            returnValue.db_status = DBHelper.GetColumnValue<string>(reader, "db_status");
+            returnValue.db_created_by = DBHelper.GetColumnValue<int>(reader, "db_created_by");
+            returnValue.db_created_dt = DBHelper.GetColumnValue<DateTime>(reader, "db_created_dt");
+            returnValue.db_lastmod_by = DBHelper.GetColumnValue<int>(reader, "db_lastmod_by");
+            returnValue.db_lastmod_dt = DBHelper.GetColumnValue<DateTime>(reader, "db_lastmod_dt");
 
             return returnValue;
         }

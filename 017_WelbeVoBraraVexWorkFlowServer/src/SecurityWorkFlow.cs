@@ -38,7 +38,7 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
                 if (loginAppNameExists)
                 {
                     AppUsers appUsers = appHandler.GetBydb_fireDeptId_app_login_name(fireDeptId, loginName);
-                    decrpPass = (string) pm.PassDecrypted(appUsers.db_app_user_pwd);
+                    decrpPass = pm.PassDecrypted(appUsers.db_app_user_pwd);
                 }
             }
             return decrpPass != null && decrpPass.CompareTo(password) == 0;
@@ -52,7 +52,7 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
             AppUsers appUser = handler.GetBydb_app_login_name(loginName);
             if (appUser != null)
             {
-                string decrpPass = (string) pm.PassDecrypted(appUser.db_app_user_pwd);
+                string decrpPass = pm.PassDecrypted(appUser.db_app_user_pwd);
                 if (decrpPass.CompareTo(password) == 0)
                     firedeptid = appUser.db_firedept_id;
             }

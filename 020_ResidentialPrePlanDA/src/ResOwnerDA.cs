@@ -190,7 +190,7 @@ namespace ResidentialPrePlanDA
             try
             {
                 /* Add Parameters - Start */
-                string EncryptedPassword = objPassManipulation.passEncrypted(objWebUserDO.Password).ToString();
+                string EncryptedPassword = objPassManipulation.passEncrypted(objWebUserDO.Password);
                 // An empty or null email falls back to the login name. This changes the caller's
                 // object as well as the inserted row.
                 if ((objWebUserDO.Email == null) || (objWebUserDO.Email.Length == 0))
@@ -435,7 +435,7 @@ namespace ResidentialPrePlanDA
                     {
                         // An empty password means keep the current one. A null Password makes the
                         // length check above throw, which rolls back the detail update.
-                        EncryptedPassword = objPassManipulation.passEncrypted(objWebUserDO.Password).ToString();
+                        EncryptedPassword = objPassManipulation.passEncrypted(objWebUserDO.Password);
                         parametersPassword[0] = new SqlParameter("@db_owner_id", SqlDbType.Int);
                         parametersPassword[0].Value = OwnerID;
                         parametersPassword[1] = new SqlParameter("@db_firedept_id", SqlDbType.Int);

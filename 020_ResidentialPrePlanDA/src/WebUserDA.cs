@@ -168,8 +168,8 @@ namespace ResidentialPrePlanDA
 				
 				if(theUserDO.Password.Length > 0)
 				{
-					PassManipulation theentity = new PassManipulation();
-					theUserDO.Password = theentity.PassDecrypted (theUserDO.Password).ToString ();
+					PassManipulation passManipulation = new PassManipulation();
+					theUserDO.Password = passManipulation.PassDecrypted (theUserDO.Password);
 				}	
 					
 			}
@@ -225,8 +225,8 @@ namespace ResidentialPrePlanDA
 									
 				if(theUserDO.Password.Length > 0)
 				{
-					PassManipulation theentity = new PassManipulation();
-					theUserDO.Password = theentity.PassDecrypted (theUserDO.Password).ToString ();
+					PassManipulation passManipulation = new PassManipulation();
+					theUserDO.Password = passManipulation.PassDecrypted (theUserDO.Password);
 				}	
 					
 			}
@@ -258,7 +258,7 @@ namespace ResidentialPrePlanDA
 			
 			SqlParameter [] param = new SqlParameter[5];
 
-			PassManipulation theentity = new PassManipulation ();
+			PassManipulation passManipulation = new PassManipulation ();
 
 			string strSql;
 
@@ -270,7 +270,7 @@ namespace ResidentialPrePlanDA
 			try
 			{							
 				
-				pass=(theentity.passEncrypted ("welcome")).ToString ();
+				pass=passManipulation.passEncrypted ("welcome");
 				
 				param[0] = new SqlParameter("@db_owner_id",SqlDbType.Int);
 				param[0].Value =ownerId;
@@ -369,7 +369,7 @@ namespace ResidentialPrePlanDA
 			
 		public static ArrayList GetRoles(int UserID, int FireDeptID)
 		{
-			int count = 0; 
+			int roleId = 0; 
 			
 
 			SqlDataReader dr;
@@ -397,9 +397,9 @@ namespace ResidentialPrePlanDA
 				
 				while(dr.Read())
 				{
-					 count = Convert.ToInt32 (dr[0]); 
-					 theRoles.Add (count);
-					 count = 0;
+					 roleId = Convert.ToInt32 (dr[0]); 
+					 theRoles.Add (roleId);
+					 roleId = 0;
 				}
 				
 				dr.Close(); 
@@ -465,8 +465,8 @@ namespace ResidentialPrePlanDA
 									
 				if(theUserDO.Password != "")
 				{
-					PassManipulation theentity = new PassManipulation();
-					theUserDO.Password = theentity.PassDecrypted (theUserDO.Password).ToString ();
+					PassManipulation passManipulation = new PassManipulation();
+					theUserDO.Password = passManipulation.PassDecrypted (theUserDO.Password);
 				}	
 					
 			}
