@@ -162,8 +162,7 @@ namespace WelbeVo.BraraVex.DataAccess.Server
 
             // The helper's result is returned unchanged, so callers can check how the statement
             // went.
-            int ret = DBHelper.ExecuteStatementFromInlineSql(sql, parameters);
-            return ret;
+            return DBHelper.ExecuteStatementFromInlineSql(sql, parameters);
 
         }
 
@@ -181,8 +180,7 @@ namespace WelbeVo.BraraVex.DataAccess.Server
             parameters.Add(DBHelper.GetSqlParameter("db_Type_Id", db_Type_Id));
 
             // The helper's result is returned so callers can tell whether a row was matched.
-            int ret = DBHelper.ExecuteStatementFromInlineSql(sql, parameters);
-            return ret;      
+            return DBHelper.ExecuteStatementFromInlineSql(sql, parameters);
         }
     }
 }

@@ -123,8 +123,7 @@ namespace WelbeVo.BraraVex.DataAccess.Server
             parameters.Add(DBHelper.GetSqlParameter("db_UserCat_Status", db_UserCat_Status));
 
             // The helper's result is passed straight back to the caller.
-            int ret = DBHelper.ExecuteStatementFromInlineSql(sql, parameters);
-            return ret;
+            return DBHelper.ExecuteStatementFromInlineSql(sql, parameters);
 
         }
 
@@ -142,8 +141,7 @@ namespace WelbeVo.BraraVex.DataAccess.Server
             parameters.Add(DBHelper.GetSqlParameter("db_UserCat_id", db_UserCat_id));
 
             // The helper's result is returned so callers can tell whether a row was matched.
-            int ret = DBHelper.ExecuteStatementFromInlineSql(sql, parameters);
-            return ret;      
+            return DBHelper.ExecuteStatementFromInlineSql(sql, parameters);
         }
     }
 }

@@ -110,8 +110,7 @@ namespace WelbeVo.BraraVex.Handler.Server
         /// </summary>
         AppUsers GetAppUsers(IDataReader reader)
         {
-            AppUsers returnValue = GetAppUsersDefault(reader);
-            return returnValue;
+            return GetAppUsersDefault(reader);
         }
 
         /// <summary>
@@ -228,9 +227,7 @@ namespace WelbeVo.BraraVex.Handler.Server
         /// </summary>
         String GetFireFigterEmails(IDataReader reader)
         {
-            String returnValue = DBHelper.GetColumnValue<String>(reader, "db_app_user_email");
-            
-            return returnValue;
+            return DBHelper.GetColumnValue<String>(reader, "db_app_user_email");
         }
 
           /// <summary>

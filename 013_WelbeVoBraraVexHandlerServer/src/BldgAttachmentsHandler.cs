@@ -103,8 +103,7 @@ namespace WelbeVo.BraraVex.Handler.Server
 
         BldgAttachments GetBldgAttachments(IDataReader reader)
         {
-            BldgAttachments returnValue = GetBldgAttachmentsDefault(reader);
-            return returnValue;
+            return GetBldgAttachmentsDefault(reader);
         }
 
         /// <summary>

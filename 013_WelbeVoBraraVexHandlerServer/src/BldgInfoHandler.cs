@@ -373,9 +373,7 @@ namespace WelbeVo.BraraVex.Handler.Server
 
         private short GetPrePlanCount(IDataReader reader)
         {
-            short item = DBHelper.GetColumnValue<short>(reader, "bldg_count");
-
-            return item;
+            return DBHelper.GetColumnValue<short>(reader, "bldg_count");
         }
 
         public String db_bldginfo_stateLookup(int stateId)

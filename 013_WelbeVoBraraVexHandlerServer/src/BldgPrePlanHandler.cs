@@ -113,8 +113,7 @@ namespace WelbeVo.BraraVex.Handler.Server
 		/// </summary>
 		private BldgPrePlan GetBldgPrePlan(IDataReader reader)
 		{
-			BldgPrePlan returnValue = GetBldgPrePlanDefault(reader);
-			return returnValue;
+			return GetBldgPrePlanDefault(reader);
 		}
 		#endregion
         public BldgPrePlan GetByIdYearOverallStaus(Guid bldgId, int year, string status)

@@ -84,8 +84,7 @@ namespace WelbeVo.BraraVex.Handler.Server
 		/// </summary>
 		private Categories GetCategories(IDataReader reader)
 		{
-			Categories returnValue = GetCategoriesDefault(reader);
-			return returnValue;
+			return GetCategoriesDefault(reader);
 		}
 		#endregion
 	}

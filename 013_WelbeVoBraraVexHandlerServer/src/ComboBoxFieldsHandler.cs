@@ -64,8 +64,7 @@ namespace WelbeVo.BraraVex.Handler.Server
 
 		private ComboBoxFields GetComboBoxFields(IDataReader reader)
 		{
-			ComboBoxFields returnValue = GetComboBoxFieldsDefault(reader);
-			return returnValue;
+			return GetComboBoxFieldsDefault(reader);
 		}
 		#endregion
 	}

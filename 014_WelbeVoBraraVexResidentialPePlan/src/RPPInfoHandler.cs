@@ -19,9 +19,7 @@ namespace WelbeVo.BraraVex.ResidentialPePlan.Handler.Client
       try
       {
         ResidentialOwnerDA objResDA = new ResidentialOwnerDA();
-        ResOwnersDO objResOwnerDO = new ResOwnersDO();
-        objResOwnerDO = objResDA.GetOwnerInformationByOwnerID(intOwnerID);
-        return objResOwnerDO;
+        return objResDA.GetOwnerInformationByOwnerID(intOwnerID);
       }
       catch (Exception ex)
       {
@@ -38,9 +36,7 @@ namespace WelbeVo.BraraVex.ResidentialPePlan.Handler.Client
        try
        {
          ResPrePlanDetailsDA objRPPDA = new ResPrePlanDetailsDA();
-         System.Collections.ArrayList lstRPP = new System.Collections.ArrayList();
-         lstRPP = objRPPDA.GetQAInformationByOwnerID(intOwnerID);
-         return lstRPP;
+         return objRPPDA.GetQAInformationByOwnerID(intOwnerID);
        }
        catch (Exception ex)
        {

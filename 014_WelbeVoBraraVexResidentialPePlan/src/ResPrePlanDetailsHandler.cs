@@ -19,9 +19,7 @@ namespace WelbeVo.BraraVex.ResidentialPePlan.Handler.Client
       try
       {
         ResPrePlanDetailsDA objRPPDA = new ResPrePlanDetailsDA();
-        System.Collections.ArrayList lstRPP = new System.Collections.ArrayList();
-        lstRPP = objRPPDA.GetQAInformationByOwnerID(intOwnerID);
-        return lstRPP;
+        return objRPPDA.GetQAInformationByOwnerID(intOwnerID);
       }
       catch (Exception ex)
       {

@@ -21,9 +21,7 @@ namespace WelbeVo.BraraVex.ResidentialPePlan.Handler.Client
       try
       {
         ResidentialOwnerDA objResDA = new ResidentialOwnerDA();
-        ResOwnersDO objResOwnerDO = new ResOwnersDO();
-        objResOwnerDO = objResDA.GetOwnerInformationByOwnerID(intOwnerID);
-        return objResOwnerDO;
+        return objResDA.GetOwnerInformationByOwnerID(intOwnerID);
       }
       catch (Exception ex)
       {

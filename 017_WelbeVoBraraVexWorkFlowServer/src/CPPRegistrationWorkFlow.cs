@@ -85,10 +85,7 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
         public List<DataObject.Server.BldgInfo> GetPendingRegistrations(int fireDeptID)
         {
             Handler.Server.BldgInfoHandler bldgInfoHandler = new Handler.Server.BldgInfoHandler();
-            List<DataObject.Server.BldgInfo> result = new List<DataObject.Server.BldgInfo>();
-            result = bldgInfoHandler.GetPendingRegistrations(fireDeptID);
-
-            return result;
+            return bldgInfoHandler.GetPendingRegistrations(fireDeptID);
         }
 
         public List<DataObject.Server.BldgInfo> GetNotStartedPrePlans(int fireDeptID)
@@ -100,19 +97,13 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
         public List<DataObject.Server.BldgInfo> GetNotStartedPrePlans(int fireDeptID, DataObject.Server.BldgInfo bldgInfo)
         {
             Handler.Server.BldgInfoHandler bldgInfoHandler = new Handler.Server.BldgInfoHandler();
-            List<DataObject.Server.BldgInfo> result = new List<DataObject.Server.BldgInfo>();
-            result = bldgInfoHandler.GetNotStartedPrePlans(fireDeptID, bldgInfo);
-
-            return result;
+            return bldgInfoHandler.GetNotStartedPrePlans(fireDeptID, bldgInfo);
         }
 
         public List<DataObject.Server.BldgInfo> GetNotStartedPrePlansExp(int fireDeptID, DataObject.Server.BldgInfo bldgInfo)
         {
             Handler.Server.BldgInfoHandler bldgInfoHandler = new Handler.Server.BldgInfoHandler();
-            List<DataObject.Server.BldgInfo> result = new List<DataObject.Server.BldgInfo>();
-            result = bldgInfoHandler.GetNotStartedPrePlansExp(fireDeptID, bldgInfo);
-
-            return result;
+            return bldgInfoHandler.GetNotStartedPrePlansExp(fireDeptID, bldgInfo);
         }
 
         public void UpdateLocationAndUser(DataObject.Server.CommercialUsers comUsers, DataObject.Server.BldgInfo bldgInfo, DataObject.Server.BldgInfoExtended bldgInfoExtended)

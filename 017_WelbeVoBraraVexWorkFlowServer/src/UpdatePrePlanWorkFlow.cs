@@ -334,9 +334,7 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
         public List<BldgInfo> GetConflictingPrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetBldgConflicts(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetBldgConflicts(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetConflictingPrePlansDtl(int fireDeptID)
@@ -349,9 +347,7 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
         public List<BldgInfo> GetConflictingPrePlansDtl(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetConflictingPrePlansDtl(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetConflictingPrePlansDtl(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetTotalPrePlans(int fireDeptID)
@@ -371,26 +367,20 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
         public List<BldgInfo> GetTotalPrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetTotalPrePlans(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetTotalPrePlans(fireDeptID, bldgInfo);
         }
 
 
         public List<BldgInfo> GetAllPrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetAllPrePlans(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetAllPrePlans(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetAllPrePlansForPdf(int fireDeptID, BldgInfo bldgInfo,string activeStr)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetAllPrePlansForPdf(fireDeptID, bldgInfo,activeStr);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetAllPrePlansForPdf(fireDeptID, bldgInfo,activeStr);
         }
 
         /// <summary>
@@ -399,26 +389,20 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
         public Int16 GetPrePlansCount(int fireDeptID, string activeStr)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            Int16 totalPrePlans = bldgInfoHandler.GetPrePlanCount(fireDeptID, activeStr);
-
-            return totalPrePlans;
+            return bldgInfoHandler.GetPrePlanCount(fireDeptID, activeStr);
         }
 
         public List<BldgInfo> GetTotalPrePlansExp(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetTotalPrePlansExp(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetTotalPrePlansExp(fireDeptID, bldgInfo);
         }
         
 
         public List<BldgInfo> GetConflictingPrePlansDtlExp(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetConflictingPrePlansDtlExp(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetConflictingPrePlansDtlExp(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetPendingPrePlans(int fireDeptID)
@@ -434,17 +418,13 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
         public List<BldgInfo> GetPendingPrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetPendingPrePlans(fireDeptID, DateTime.Now.Year, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetPendingPrePlans(fireDeptID, DateTime.Now.Year, bldgInfo);
         }
 
         public List<BldgInfo> GetPendingPrePlansExp(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetPendingPrePlansExp(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetPendingPrePlansExp(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetApprovedPrePlans(int fireDeptID)
@@ -456,89 +436,67 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
         public List<BldgInfo> GetApprovedPrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetApprovedPrePlans(fireDeptID,DateTime.Now.Year, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetApprovedPrePlans(fireDeptID,DateTime.Now.Year, bldgInfo);
         }
 
         public List<BldgInfo> GetApprovedPrePlansExp(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetApprovedPrePlansExp(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetApprovedPrePlansExp(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetVacantPrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetVacantPrePlans(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetVacantPrePlans(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetVacantPrePlansExp(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetVacantPrePlansExp(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetVacantPrePlansExp(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetBuildingsWithoutCommUser(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetBuildingsWithoutCommUser(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetBuildingsWithoutCommUser(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetInactivePrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetInactivePrePlans(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetInactivePrePlans(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetInactivePrePlansExp(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetInactivePrePlansExp(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetInactivePrePlansExp(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetNewAddresses(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetNewAddresses(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetNewAddresses(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetNewAddressesExp(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetNewAddressesExp(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetNewAddressesExp(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetActivePrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetActivePrePlans(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetActivePrePlans(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetActivePrePlansExp(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetActivePrePlansExp(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetActivePrePlansExp(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetUniqueAddr(int fireDeptID)
@@ -550,9 +508,7 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
         public List<BldgInfo> GetUniqueAddr(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetUniqueAddr(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetUniqueAddr(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetUniquePrePlans(int fireDeptID )
@@ -563,9 +519,7 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
         public List<BldgInfo> GetUniquePrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetUniquePrePlans(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetUniquePrePlans(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetActivePrePlans(int fireDeptID)
@@ -587,17 +541,13 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
         public List<BldgInfo> GetCompletedPrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetCompletedPrePlans(fireDeptID, DateTime.Now.Year, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetCompletedPrePlans(fireDeptID, DateTime.Now.Year, bldgInfo);
         }
 
         public List<BldgInfo> GetCompletedPrePlansExp(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetCompletedPrePlansExp(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetCompletedPrePlansExp(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetDeniedPrePlans(int fireDeptID)
@@ -609,17 +559,13 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
         public List<BldgInfo> GetDeniedPrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetDeniedPrePlans(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetDeniedPrePlans(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetDeniedPrePlansExp(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetDeniedPrePlansExp(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetDeniedPrePlansExp(fireDeptID, bldgInfo);
         }
 
 
@@ -632,17 +578,13 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
         public List<BldgInfo> GetNotPaidPrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetNotPaidPrePlans(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetNotPaidPrePlans(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetNotPaidPrePlansExp(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetNotPaidPrePlansExp(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetNotPaidPrePlansExp(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetCheckPrePlans(int fireDeptID)
@@ -655,25 +597,19 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
         public List<BldgInfo> GetCheckPrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetCheckPrePlans(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetCheckPrePlans(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetCheckPrePlansExp(int fireDeptID, BldgInfo  bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetCheckPrePlansExp(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetCheckPrePlansExp(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetCheckApprPrePlansExp(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetCheckApprPrePlansExp(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetCheckApprPrePlansExp(fireDeptID, bldgInfo);
         }
 
         public List<BldgInfo> GetCheckApprPrePlans(int fireDeptID)
@@ -685,9 +621,7 @@ namespace WelbeVo.BraraVex.WorkFlow.Server
         public List<BldgInfo> GetCheckApprPrePlans(int fireDeptID, BldgInfo bldgInfo)
         {
             BldgInfoHandler bldgInfoHandler = new BldgInfoHandler();
-            List<BldgInfo> listBldgInfo = bldgInfoHandler.GetCheckApprPrePlans(fireDeptID, bldgInfo);
-
-            return listBldgInfo;
+            return bldgInfoHandler.GetCheckApprPrePlans(fireDeptID, bldgInfo);
         }
 
         #endregion

@@ -26,9 +26,7 @@ namespace ResidentialPrePlanHandler
         {
 
             ResPrePlanDetailsDA objResPrePlanDetailsDA = new ResPrePlanDetailsDA();
-            DataTable dt = objResPrePlanDetailsDA.getQuestionData(intOwnerId, intFireDeptId);
-
-            return dt;
+            return objResPrePlanDetailsDA.getQuestionData(intOwnerId, intFireDeptId);
 
         }
 

@@ -20,9 +20,7 @@ namespace ResidentialPrePlanHandler
         {
 
             ResPrePlanDetailsDA objResPrePlanDetailsDA = new ResPrePlanDetailsDA();
-            DataTable  dt = objResPrePlanDetailsDA.getCommentData(intOwnerId, intFireDeptId);
-
-            return dt;
+            return objResPrePlanDetailsDA.getCommentData(intOwnerId, intFireDeptId);
 
         }
 

@@ -19,9 +19,7 @@ namespace ResidentialPrePlanHandler
         public int GetOwnerID(string LoginName,int FireDeptID)
         {
             WebUserHandler objwuh = new WebUserHandler();
-            WebUserDO objwud = new WebUserDO();
-            objwud = objwuh.GetResidentUserInfo(LoginName, FireDeptID);
-            return objwud.UserID;
+            return objwuh.GetResidentUserInfo(LoginName, FireDeptID).UserID;
         }
 
         public bool IsLoginNameExists(string loginName)

@@ -317,7 +317,6 @@ namespace ResidentialPrePlanWorkFlow
         {
             string file = System.Configuration.ConfigurationSettings.AppSettings["passwordFile"];
             StreamReader sr = null;
-            RPPLoggerr log = null;
 
             try
             {
@@ -384,14 +383,12 @@ namespace ResidentialPrePlanWorkFlow
                         SmtpMail.Send(System.Configuration.ConfigurationSettings.AppSettings["sender_mail_id"], resOwner.db_email,
                             subject, sMessage);
 
-                        log = new RPPLoggerr();
                         RPPLoggerr.LogMessage("Info: -Password Reset Mail Send Successfully to user : " + resOwner.db_loginName);
 
                         return true;
                     }
                     else
                     {
-                        log = new RPPLoggerr();
                         RPPLoggerr.LogMessage("Error: -No Data Found For " + loginName);
 
                         return false;
@@ -399,7 +396,6 @@ namespace ResidentialPrePlanWorkFlow
                 }
                 else
                 {
-                    log = new RPPLoggerr();
                     RPPLoggerr.LogMessage("Warn: -The Template File, " + System.Configuration.ConfigurationSettings.AppSettings["passwordFile"] + " is either missing or is renamed.");
 
                     return false;
@@ -407,7 +403,6 @@ namespace ResidentialPrePlanWorkFlow
             }
             catch (Exception ex)
             {
-                log = new RPPLoggerr();
                 RPPLoggerr.LogMessage("Error: -" + ex.ToString());
                 return false;
             }
