@@ -152,71 +152,71 @@ namespace BraraVexDA
 
                 while (objReader.Read())
                 {
-                    BuildingTanksDO e1 = new BuildingTanksDO();
+                    BuildingTanksDO tank = new BuildingTanksDO();
 
                     int iFldNum = 0;
 
                     // Columns are read by position, so this order must match the physical column
                     // order of BldgTanks exactly; SELECT * means adding or reordering a column
                     // shifts every later read.
-                    e1.TankSerId = objReader.GetGuid(iFldNum++);
-                    e1.BuildingId = objReader.GetGuid(iFldNum++);
+                    tank.TankSerId = objReader.GetGuid(iFldNum++);
+                    tank.BuildingId = objReader.GetGuid(iFldNum++);
 
                     // Fire Department Id
-                    if (objReader.IsDBNull(iFldNum)) e1.FireDepartmentId = 0;
-                    else e1.FireDepartmentId = objReader.GetInt32(iFldNum); iFldNum++;
+                    if (objReader.IsDBNull(iFldNum)) tank.FireDepartmentId = 0;
+                    else tank.FireDepartmentId = objReader.GetInt32(iFldNum); iFldNum++;
 
                     // Tank No
-                    if (objReader.IsDBNull(iFldNum)) e1.TankNo = "";
-                    else e1.TankNo = objReader.GetString(iFldNum); iFldNum++;
+                    if (objReader.IsDBNull(iFldNum)) tank.TankNo = "";
+                    else tank.TankNo = objReader.GetString(iFldNum); iFldNum++;
 
                     // Tank GalCapacity
-                    if (objReader.IsDBNull(iFldNum)) e1.TankGalCapacity = 0;
-                    else e1.TankGalCapacity = objReader.GetInt32(iFldNum); iFldNum++;
+                    if (objReader.IsDBNull(iFldNum)) tank.TankGalCapacity = 0;
+                    else tank.TankGalCapacity = objReader.GetInt32(iFldNum); iFldNum++;
 
                     // Tank Content
-                    if (objReader.IsDBNull(iFldNum)) e1.TankContent = "";
-                    else e1.TankContent = objReader.GetString(iFldNum); iFldNum++;
+                    if (objReader.IsDBNull(iFldNum)) tank.TankContent = "";
+                    else tank.TankContent = objReader.GetString(iFldNum); iFldNum++;
 
                     // Special Notes
-                    if (objReader.IsDBNull(iFldNum)) e1.SpecialNotes = "";
-                    else e1.SpecialNotes = objReader.GetString(iFldNum); iFldNum++;
+                    if (objReader.IsDBNull(iFldNum)) tank.SpecialNotes = "";
+                    else tank.SpecialNotes = objReader.GetString(iFldNum); iFldNum++;
 
                     // Is Active
-                    if (objReader.IsDBNull(iFldNum)) e1.isactive = "Y";
-                    else e1.isactive = objReader.GetString(iFldNum); iFldNum++;
+                    if (objReader.IsDBNull(iFldNum)) tank.isactive = "Y";
+                    else tank.isactive = objReader.GetString(iFldNum); iFldNum++;
 
                     // Is Uploaded
-                    if (objReader.IsDBNull(iFldNum)) e1.isuploaded = "N";
-                    else e1.isuploaded = objReader.GetString(iFldNum); iFldNum++;
+                    if (objReader.IsDBNull(iFldNum)) tank.isuploaded = "N";
+                    else tank.isuploaded = objReader.GetString(iFldNum); iFldNum++;
 
                     // status
-                    if (objReader.IsDBNull(iFldNum)) e1.status = "A";
-                    else e1.status = objReader.GetString(iFldNum); iFldNum++;
+                    if (objReader.IsDBNull(iFldNum)) tank.status = "A";
+                    else tank.status = objReader.GetString(iFldNum); iFldNum++;
 
                     // created by
-                    if (objReader.IsDBNull(iFldNum)) e1.CreatedBy = 0;
-                    else e1.CreatedBy = objReader.GetInt32(iFldNum); iFldNum++;
+                    if (objReader.IsDBNull(iFldNum)) tank.CreatedBy = 0;
+                    else tank.CreatedBy = objReader.GetInt32(iFldNum); iFldNum++;
 
                     // Created Date
                     iFldNum++;
 
                     // Lastmod By
-                    if (objReader.IsDBNull(iFldNum)) e1.LastmodBy = 0;
-                    else e1.LastmodBy = objReader.GetInt32(iFldNum); iFldNum++;
+                    if (objReader.IsDBNull(iFldNum)) tank.LastmodBy = 0;
+                    else tank.LastmodBy = objReader.GetInt32(iFldNum); iFldNum++;
 
                     // Lastmod date
                     iFldNum++;
 
                     // TankType
-                    if (objReader.IsDBNull(iFldNum)) e1.TankType = "";
-                    else e1.TankType = objReader.GetString(iFldNum); iFldNum++;
+                    if (objReader.IsDBNull(iFldNum)) tank.TankType = "";
+                    else tank.TankType = objReader.GetString(iFldNum); iFldNum++;
 
                     // SortOrder
-                    if (objReader.IsDBNull(iFldNum)) e1.SortOrder = 0;
-                    else e1.SortOrder = objReader.GetInt32(iFldNum); iFldNum++;
+                    if (objReader.IsDBNull(iFldNum)) tank.SortOrder = 0;
+                    else tank.SortOrder = objReader.GetInt32(iFldNum); iFldNum++;
 
-                    objArray.Add(e1);
+                    objArray.Add(tank);
                 }
 
                 objReader.Close();

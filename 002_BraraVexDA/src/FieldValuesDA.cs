@@ -39,9 +39,9 @@ namespace BraraVexDA
             DataTable dt=null;
             int serialNo;
             string serialItemName;
-            // isActive and editButton are declared outside the loop, so an active flag other than
-            // Y or N repeats the previous row's labels.
-            string isActive="";
+            // deleteButton and editButton are declared outside the loop, so an active flag other
+            // than Y or N repeats the previous row's labels.
+            string deleteButton="";
             string editButton = "";
             try
             {
@@ -74,22 +74,22 @@ namespace BraraVexDA
                             {
                                 if (dr["db_isactive"].ToString() == "Y")
                                 {
-                                    isActive = "Delete";
+                                    deleteButton = "Delete";
                                     editButton = "Edit";
                                 }
                                 else if (dr["db_isactive"].ToString() == "N")
                                 {
-                                    isActive = "UnDelete";
+                                    deleteButton = "UnDelete";
                                     editButton = "";
                                 }
                             }
                             else
                             {
-                                isActive = "Delete";
+                                deleteButton = "Delete";
                                 editButton = "Edit";
                             }
 
-                            object[] dataRow = { serialItemName, editButton, isActive, serialNo };
+                            object[] dataRow = { serialItemName, editButton, deleteButton, serialNo };
                             dt.Rows.Add(dataRow);
                         }
 
@@ -220,7 +220,7 @@ namespace BraraVexDA
         /// </summary>
         public void InsertFieldValue(int action, FieldValuesDO doFieldValues)
         {
-            string STR_INSERT;
+            string sqlCommand;
             IDbConnection connection = null;
             try
             {
@@ -253,12 +253,12 @@ namespace BraraVexDA
                 }
 
                 if (action == 0)
-                    STR_INSERT = SP_INSERTFIELDVALUE;
+                    sqlCommand = SP_INSERTFIELDVALUE;
                 else
-                    STR_INSERT = SP_UPDATEFIELDVALUE;
+                    sqlCommand = SP_UPDATEFIELDVALUE;
 
                 connection = DBHelper.getConnection();
-                DBHelper.ExecuteNonQuery(connection, STR_INSERT, param);
+                DBHelper.ExecuteNonQuery(connection, sqlCommand, param);
 
                param = null;
             }

@@ -112,7 +112,7 @@ namespace BraraVexDA
         public DataTable GetStationsOfDept(int fireDeptId)
         {
             IDbConnection conn = null;
-            DataTable firefighters = null;
+            DataTable stations = null;
 
             try
             {
@@ -122,11 +122,11 @@ namespace BraraVexDA
                 // The columns are station code, edit label, delete label and station id.
                 // "SerialNo" holds the id, not db_seq_no, and the rows come back in db_seq_no
                 // order.
-                firefighters = new DataTable();
-                firefighters.Columns.Add("InputFieldValue");
-                firefighters.Columns.Add("EditFieldValue");
-                firefighters.Columns.Add("DeleteFieldValue");
-                firefighters.Columns.Add("SerialNo");
+                stations = new DataTable();
+                stations.Columns.Add("InputFieldValue");
+                stations.Columns.Add("EditFieldValue");
+                stations.Columns.Add("DeleteFieldValue");
+                stations.Columns.Add("SerialNo");
 
                 object[] defRow;
                 long rowId;
@@ -170,7 +170,7 @@ namespace BraraVexDA
                         }
 
                         defRow = new object[] { rowValue,editString, deleteString, rowId };
-                        firefighters.Rows.Add(defRow);
+                        stations.Rows.Add(defRow);
                         defRow = null;
                     }
                 }
@@ -186,7 +186,7 @@ namespace BraraVexDA
                 DBHelper.CloseConnection(conn);
             }
 
-            return firefighters;
+            return stations;
         }
 
         /// <summary>

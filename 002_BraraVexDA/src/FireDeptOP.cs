@@ -65,7 +65,7 @@ namespace BraraVexDA
 		public PrePlanInspectionFileDO GetFDAttach(int FireDeptID, string title)
 		{
 			IDbConnection connection = null;
-			PrePlanInspectionFileDO logoFileDO = null;
+			PrePlanInspectionFileDO attachmentDO = null;
 			DataSet dSet = null;
 			SqlCeParameter[] parameters = new SqlCeParameter[2];
 
@@ -83,14 +83,14 @@ namespace BraraVexDA
 				// A query with no matching rows still yields one table; an empty result returns null.
 				if(dSet.Tables.Count > 0 && dSet.Tables[0].Rows.Count > 0)
 				{
-					logoFileDO = new PrePlanInspectionFileDO();
+					attachmentDO = new PrePlanInspectionFileDO();
 					// Data and FileType stay unset when their columns are null, so callers must
 					// allow for a returned object without content.
 					if(dSet.Tables[0].Rows[0]["db_fdAttach_data"] != System.DBNull.Value)
-						logoFileDO.Data = (byte[]) dSet.Tables[0].Rows[0]["db_fdAttach_data"];
+						attachmentDO.Data = (byte[]) dSet.Tables[0].Rows[0]["db_fdAttach_data"];
 
 					if(dSet.Tables[0].Rows[0]["db_fdAttach_doc_type"] != System.DBNull.Value)
-						logoFileDO.FileType = (string) dSet.Tables[0].Rows[0]["db_fdAttach_doc_type"];
+						attachmentDO.FileType = (string) dSet.Tables[0].Rows[0]["db_fdAttach_doc_type"];
 				}
 			}
 			catch(Exception ex)
@@ -105,7 +105,7 @@ namespace BraraVexDA
 					dSet.Dispose();
 				}
 			}
-			return logoFileDO;
+			return attachmentDO;
 		}
 
 		/// <summary>
@@ -210,7 +210,7 @@ namespace BraraVexDA
 		/// Identical to AddLogo except no data column is inserted, so an option row carries only
 		/// title, type and size with no content.
 		/// </summary>
-		public void AddOption(int FireDeptID, int lastModifiedBy, PrePlanInspectionFileDO logoFileDO)
+		public void AddOption(int FireDeptID, int lastModifiedBy, PrePlanInspectionFileDO optionFileDO)
 		{
 			IDbConnection connection = null;
 			SqlCeParameter[] parameters = new SqlCeParameter[9];
@@ -261,10 +261,10 @@ namespace BraraVexDA
 				bFile[0] = 0;
 				
 				parameters[0] = new SqlCeParameter("@db_fdAttach_sr_no", Guid.NewGuid());
-				parameters[1] = new SqlCeParameter("@db_fdAttach_doc_title", logoFileDO.DocumentTitle);
-				parameters[2] = new SqlCeParameter("@db_fdAttach_doc_type", logoFileDO.FileType);
+				parameters[1] = new SqlCeParameter("@db_fdAttach_doc_title", optionFileDO.DocumentTitle);
+				parameters[2] = new SqlCeParameter("@db_fdAttach_doc_type", optionFileDO.FileType);
 
-				parameters[3] = new SqlCeParameter("@db_fdAttach_doc_size", (float) logoFileDO.FileSize);
+				parameters[3] = new SqlCeParameter("@db_fdAttach_doc_size", (float) optionFileDO.FileSize);
 				parameters[4] = new SqlCeParameter("@db_fdAttach_show_order", screenID);
 				parameters[5] = new SqlCeParameter("@db_fdAttach_screen_id", screenID);
 				parameters[6] = new SqlCeParameter("@db_firedept_id", FireDeptID);

@@ -174,15 +174,15 @@ namespace BraraVexDA
                     sqlParams[4] = new SqlCeParameter("@db_firefighter_id", doFireFighter.FireFighterId);
                 }
 
-                string SP_UPDATEQUERY = "";
+                string sqlCommand = "";
                 // This check must stay in step with the one that built the parameters. Otherwise a
                 // statement runs with parameters it does not declare.
                 if (action == 0)
-                    SP_UPDATEQUERY = SP_INSERTNEWFIREFIGHTER;
+                    sqlCommand = SP_INSERTNEWFIREFIGHTER;
                 else
-                    SP_UPDATEQUERY = SP_UPDATEFIREFIGHTERMASTER;
+                    sqlCommand = SP_UPDATEFIREFIGHTERMASTER;
 
-                DBHelper.ExecuteNonQuery(conn, SP_UPDATEQUERY, sqlParams);
+                DBHelper.ExecuteNonQuery(conn, sqlCommand, sqlParams);
 
                 sqlParams = null;
 

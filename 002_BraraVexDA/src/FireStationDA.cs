@@ -267,7 +267,7 @@ namespace BraraVexDA
         {
             // Only the station code is returned, and it is an empty string when the user is
             // inactive or missing.
-            IDbConnection conn = null; string fireStDept = "";
+            IDbConnection conn = null; string fireStationCode = "";
             try
             {
                 conn = DBHelper.getConnection();
@@ -279,13 +279,13 @@ namespace BraraVexDA
                 if (dataSet.Tables.Count > 0 && dataSet.Tables[0].Rows.Count > 0)
                 {
                     if (dataSet.Tables[0].Rows[0][Tbl_FireStation_Master.db_firestat_code] != null)
-                        fireStDept = dataSet.Tables[0].Rows[0][Tbl_FireStation_Master.db_firestat_code].ToString();
+                        fireStationCode = dataSet.Tables[0].Rows[0][Tbl_FireStation_Master.db_firestat_code].ToString();
                 }
                 dataSet.Dispose();
             }
             catch (Exception ex) { throw ex; }
             finally { DBHelper.CloseConnection(conn); }
-            return fireStDept;
+            return fireStationCode;
         }
 
         /// <summary>

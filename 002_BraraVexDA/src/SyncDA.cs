@@ -712,9 +712,9 @@ namespace BraraVexDA
             {
                 con = DBHelper.getConnection();
                 string sql = "SELECT Max(db_last_sync_date) AS Expr1 FROM Tbl_LastSyncDate WHERE (((db_firedept_id) = @firedeptid)) ";
-                object rdr = DBHelper.ExecuteScalar(con, sql, paramFireDeptId);
-                if (rdr != null && rdr != DBNull.Value)
-                    dt = Convert.ToDateTime(rdr);
+                object lastSync = DBHelper.ExecuteScalar(con, sql, paramFireDeptId);
+                if (lastSync != null && lastSync != DBNull.Value)
+                    dt = Convert.ToDateTime(lastSync);
             }
             catch (Exception ex)
             {
@@ -747,9 +747,9 @@ namespace BraraVexDA
             {
                 con = DBHelper.getConnection();
                 string sql = "SELECT db_last_sync_date FROM Tbl_LastSyncDate WHERE db_tableId = @Id And db_firedept_id = @FireDept ";
-                object rdr = DBHelper.ExecuteScalar(con, sql, paramID, paramFireDeptId);
-                if (rdr != null && rdr != DBNull.Value)
-                    dt = Convert.ToDateTime(rdr);
+                object lastSync = DBHelper.ExecuteScalar(con, sql, paramID, paramFireDeptId);
+                if (lastSync != null && lastSync != DBNull.Value)
+                    dt = Convert.ToDateTime(lastSync);
             }
             catch (Exception ex)
             {
@@ -1276,10 +1276,10 @@ namespace BraraVexDA
                         SqlCeParameter paramFireDeptId = new SqlCeParameter("@db_firedept_id", preplanpdfDO.FireDeptID);
                         SqlCeParameter paramBlgdInfoBldgId = new SqlCeParameter("@db_bldginfo_bldg_Id", preplanpdfDO.BuildingId);
                         string sql = "SELECT TOP 1 [db_preplanpdf_srno] FROM Tbl_PrePlan_PDF WHERE db_firedept_id=[@db_firedept_id] And db_preplanpdf_bldg_Id=[@db_preplanpdf_bldg_Id] And db_preplanpdf_isactive='Y' ORDER BY [db_preplanpdf_created_dt] ";
-                        object objCount = DBHelper.ExecuteScalar(con, sql, paramFireDeptId, paramBlgdInfoBldgId);
-                        if (objCount != null)
+                        object oldestPdfSrNo = DBHelper.ExecuteScalar(con, sql, paramFireDeptId, paramBlgdInfoBldgId);
+                        if (oldestPdfSrNo != null)
                         {
-                            sr_no = (Guid)objCount;
+                            sr_no = (Guid)oldestPdfSrNo;
                             SqlCeParameter paramSerNo = new SqlCeParameter("@db_bldginfo_sr_no", sr_no);
                             SqlCeParameter[] parameters = { paramFireDeptId, paramBlgdInfoBldgId, paramSerNo };
                             sql = "";

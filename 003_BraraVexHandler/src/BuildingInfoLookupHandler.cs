@@ -42,9 +42,9 @@ namespace BraraVexHandler
         public static string GetAllActivePrePlanPDF(Guid BuildingId, int FireDept)
         {
             BuildingInfoLookupDA da = new BuildingInfoLookupDA();
-            string prePlanType = da.GetAllActivePrePlanPDF(BuildingId, FireDept);
+            string pdfIds = da.GetAllActivePrePlanPDF(BuildingId, FireDept);
             da = null;
-            return prePlanType;
+            return pdfIds;
         }
 
         public DataSet GetBuildingIDs(int DeptID)
@@ -140,9 +140,9 @@ namespace BraraVexHandler
         /// <summary>
         /// Creates a throwaway DA instance only to make this one call.
         /// </summary>
-        public static DataTable ExportGetBuildingInfoData(int fileDeptId)
+        public static DataTable ExportGetBuildingInfoData(int fireDeptId)
         {
-            return new BuildingInfoLookupDA().ExportGetBuildingInfoData(fileDeptId);
+            return new BuildingInfoLookupDA().ExportGetBuildingInfoData(fireDeptId);
         }
 
         public static DataTable ExportGetBuildingData()

@@ -45,11 +45,11 @@ namespace BraraVexHandler
         /// </summary>
         /// <param name="FireDeptID"></param>
         /// <param name="lastModifiedBy"></param>
-        /// <param name="logoFileDO">LogoFileDO</param>
-        public void AddOption(int FireDeptID, int lastModifiedBy, PrePlanInspectionFileDO logoFileDO)
+        /// <param name="optionFileDO">The option file</param>
+        public void AddOption(int FireDeptID, int lastModifiedBy, PrePlanInspectionFileDO optionFileDO)
         {
             FireDeptOP op = new FireDeptOP();
-            op.AddOption(FireDeptID, lastModifiedBy, logoFileDO);
+            op.AddOption(FireDeptID, lastModifiedBy, optionFileDO);
         }
     }
 

@@ -711,8 +711,8 @@ public class ConfigFunctions
                 {
                     if (reader.Name.Equals("UseSyncCompression"))
                     {
-                        string onNext = reader.ReadString().Trim();
-                        result = onNext.Equals("1");
+                        string flagText = reader.ReadString().Trim();
+                        result = flagText.Equals("1");
                         break;
                     }
                 }
@@ -750,8 +750,8 @@ public class ConfigFunctions
                 {
                     if (reader.Name.Equals("DisableSSL"))
                     {
-                        string onNext = reader.ReadString().Trim();
-                        result = onNext.Equals("1");
+                        string flagText = reader.ReadString().Trim();
+                        result = flagText.Equals("1");
                         break;
                     }
                 }

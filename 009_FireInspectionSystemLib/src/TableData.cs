@@ -14,8 +14,8 @@ namespace BraraVexLib
         public static int GetTableLastModDateIndex(int Table)
         {
             // Parallel to the name list above, so both arrays must keep the same order and length.
-            int[] TName = new int[17] { 17, 15, 7, 15, 21, 46, 9, 21, 4, 6, 6, 7, 7, 6, 6, 8, 8 };
-            return TName[Table - 1];
+            int[] lastModIndexes = new int[17] { 17, 15, 7, 15, 21, 46, 9, 21, 4, 6, 6, 7, 7, 6, 6, 8, 8 };
+            return lastModIndexes[Table - 1];
         }
     }
 }

@@ -112,21 +112,21 @@ namespace BraraVexLib
 		public static ApplUserDO GetUserDOFromDR(DataRow dr)
 		{
 			ApplUserDO allrec=new ApplUserDO();
-			object blob=System.DBNull.Value;
+			object dbNull=System.DBNull.Value;
 			allrec.ApplUserID=Convert.ToInt32(dr[0]);
 			allrec.FireStationID=Convert.ToInt32(dr[1]);
 			allrec.FireDeptID=Convert.ToInt32(dr[2]);
 			allrec.LoginName=dr[3].ToString();
 			allrec.FirstName=dr[4].ToString();	
-			allrec.LastName=dr[5]==blob ? "" : dr[5].ToString();
-			allrec.Password=dr[6]==blob ? "" : dr[6].ToString();
-			allrec.Title=dr[7]==blob ? "" : dr[7].ToString();
-			allrec.Phone=dr[8]==blob ? "" : dr[8].ToString();
-			allrec.Extension=dr[9]==blob ? "" : dr[9].ToString();
-			allrec.Fax=dr[10]==blob ? "" : dr[10].ToString();
-			allrec.Mobile=dr[11]==blob ? "" : dr[11].ToString();
-			allrec.Email=dr[12]==blob ? "" : dr[12].ToString();
-			allrec.Shift=dr[13]==blob ? "" : dr[13].ToString();
+			allrec.LastName=dr[5]==dbNull ? "" : dr[5].ToString();
+			allrec.Password=dr[6]==dbNull ? "" : dr[6].ToString();
+			allrec.Title=dr[7]==dbNull ? "" : dr[7].ToString();
+			allrec.Phone=dr[8]==dbNull ? "" : dr[8].ToString();
+			allrec.Extension=dr[9]==dbNull ? "" : dr[9].ToString();
+			allrec.Fax=dr[10]==dbNull ? "" : dr[10].ToString();
+			allrec.Mobile=dr[11]==dbNull ? "" : dr[11].ToString();
+			allrec.Email=dr[12]==dbNull ? "" : dr[12].ToString();
+			allrec.Shift=dr[13]==dbNull ? "" : dr[13].ToString();
 			allrec.CreatedBy=Convert.ToInt32(dr[14]);
 			allrec.CreatedOn=dr[15].ToString();
 			allrec.LastModifiedBy=Convert.ToInt32(dr[16]);
@@ -144,15 +144,15 @@ namespace BraraVexLib
 		public static ArrayList GetUserRightsDOFromDT(DataTable dt)
 		{
 			ArrayList arr=new ArrayList();
-			object blob=System.DBNull.Value;
+			object dbNull=System.DBNull.Value;
 			for(int i=0;i < dt.Rows.Count;i++)
 			{
 				UserRightsDO usrRights=new UserRightsDO();
 				DataRow dr = dt.Rows[i];
-				usrRights.AssociatedObject=dr[1]==blob ? "" : dr[1].ToString();
-				usrRights.AssociatedForm=dr[2]==blob ? "" : dr[2].ToString();
-				usrRights.TypeOfAccess=dr[3]==blob ? "" : dr[3].ToString();
-				usrRights.FunctionAccess=dr[4]==blob ? (byte)0 : Convert.ToByte(dr[4]);
+				usrRights.AssociatedObject=dr[1]==dbNull ? "" : dr[1].ToString();
+				usrRights.AssociatedForm=dr[2]==dbNull ? "" : dr[2].ToString();
+				usrRights.TypeOfAccess=dr[3]==dbNull ? "" : dr[3].ToString();
+				usrRights.FunctionAccess=dr[4]==dbNull ? (byte)0 : Convert.ToByte(dr[4]);
 				arr.Add(usrRights);
 			}
 			return arr;
