@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using BraraVexLib;
 using WelbeVo.DataAccess.Common;
+using WelbeVo.DataAccess.Interface;
 
 
 namespace BraraVexDA
@@ -83,12 +84,12 @@ namespace BraraVexDA
 				String strDate = DateTime.Today.ToShortDateString() + " " + DateTime.Now.ToLongTimeString();
 				// The insert needs one more parameter than the update, because it also binds the
 				// plan name, which the update leaves unchanged.
-				if(daAction==0)
+				if(daAction == (int)DataActionCode.NEWY)
 					objParams=new System.Data.SqlServerCe.SqlCeParameter[9];
 				else
 					objParams=new System.Data.SqlServerCe.SqlCeParameter[8];
 				String strSql;
-                if (daAction == 0)
+                if (daAction == (int)DataActionCode.NEWY)
                 {
                     objParams[0] = new System.Data.SqlServerCe.SqlCeParameter("@db_bldgplan_srno", doBldgPlan.SerialNo);
                     objParams[1] = new System.Data.SqlServerCe.SqlCeParameter("@db_bldginfo_bldg_Id", doBldgPlan.BuildingId);
@@ -150,7 +151,7 @@ namespace BraraVexDA
                 // Culture-dependent text timestamp, as in UpdateBuildingPlan.
                 String strDate = DateTime.Today.ToShortDateString() + " " + DateTime.Now.ToLongTimeString();
                 String strSql;
-                if (daAction == 0)
+                if (daAction == (int)DataActionCode.NEWY)
                 {
                     objParams = new System.Data.SqlServerCe.SqlCeParameter[9];
                     objParams[0] = new System.Data.SqlServerCe.SqlCeParameter("@db_bldgplan_srno", doBldgPlan.SerialNo);

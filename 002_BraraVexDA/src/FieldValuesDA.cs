@@ -8,6 +8,7 @@ using System.Data.SqlServerCe;
 using System.Collections;
 using System.Text;
 using System.Text.RegularExpressions;
+using WelbeVo.DataAccess.Interface;
 
 namespace BraraVexDA
 {
@@ -225,7 +226,7 @@ namespace BraraVexDA
             try
             {
                 SqlCeParameter[] param = null;
-                if (action == 0)
+                if (action == (int)DataActionCode.NEWY)
                     param = new SqlCeParameter[7];
                 else
                     param = new SqlCeParameter[3];
@@ -234,7 +235,7 @@ namespace BraraVexDA
                 // instead comes from the database's getdate().
                 string sysdate = DateTime.Today.ToShortDateString() + " " + DateTime.Now.ToLongTimeString();
 
-                if (action == 0)
+                if (action == (int)DataActionCode.NEWY)
                 {
                     param[0] = new SqlCeParameter("@db_sr_no", doFieldValues.SerialNo);
                     param[1] = new SqlCeParameter("@db_combobox_Id", doFieldValues.ComboId);
@@ -252,7 +253,7 @@ namespace BraraVexDA
                     param[2] = new SqlCeParameter("@db_sr_no", doFieldValues.SerialNo);
                 }
 
-                if (action == 0)
+                if (action == (int)DataActionCode.NEWY)
                     sqlCommand = SP_INSERTFIELDVALUE;
                 else
                     sqlCommand = SP_UPDATEFIELDVALUE;

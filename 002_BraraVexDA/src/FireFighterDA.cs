@@ -6,6 +6,7 @@ using System.Data.SqlServerCe;
 using WelbeVo.DataAccess.Common;
 
 using BraraVexLib;
+using WelbeVo.DataAccess.Interface;
 
 namespace BraraVexDA
 {
@@ -135,7 +136,7 @@ namespace BraraVexDA
                 conn = DBHelper.getConnection();
 
                 SqlCeParameter[] sqlParams = null;
-                if (action == 0)
+                if (action == (int)DataActionCode.NEWY)
                 {
                     sqlParams = new SqlCeParameter[10];
                     //FireFighterId
@@ -177,7 +178,7 @@ namespace BraraVexDA
                 string sqlCommand = "";
                 // This check must stay in step with the one that built the parameters. Otherwise a
                 // statement runs with parameters it does not declare.
-                if (action == 0)
+                if (action == (int)DataActionCode.NEWY)
                     sqlCommand = SP_INSERTNEWFIREFIGHTER;
                 else
                     sqlCommand = SP_UPDATEFIREFIGHTERMASTER;

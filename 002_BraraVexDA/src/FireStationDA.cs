@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlServerCe;
 using WelbeVo.DataAccess.Common;
 using BraraVexLib;
+using WelbeVo.DataAccess.Interface;
 
 namespace BraraVexDA
 {
@@ -303,7 +304,7 @@ namespace BraraVexDA
                 conn = DBHelper.getConnection();
 
                 SqlCeParameter[] par = null;
-                if (action == 0)
+                if (action == (int)DataActionCode.NEWY)
                 {
                     par = new SqlCeParameter[17];
                     par[0] = new SqlCeParameter("@" + Tbl_FireStation_Master.db_firestat_id, doFireStation.FireStationID);
@@ -353,7 +354,7 @@ namespace BraraVexDA
                 }
 
                 string strCommand;
-                if (action == 0) strCommand = SP_INSERTNEWFIRESTATION;
+                if (action == (int)DataActionCode.NEWY) strCommand = SP_INSERTNEWFIRESTATION;
                 else strCommand = SP_UPDATESTATION;
 
                 DBHelper.ExecuteNonQuery(conn, strCommand, par);

@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlServerCe;
 using BraraVexLib;
 using WelbeVo.DataAccess.Common;
+using WelbeVo.DataAccess.Interface;
 #endregion
 
 namespace BraraVexDA
@@ -63,7 +64,7 @@ namespace BraraVexDA
                 //Parameters for Insert or Update
                 SqlCeParameter[] inspectionDistParams = null;
 
-                if (action == 0)
+                if (action == (int)DataActionCode.NEWY)
                 {
                     // The insert binds created_by once and the SQL reuses it for lastmod_by, so a
                     // new district is always recorded as last modified by its creator;
@@ -93,7 +94,7 @@ namespace BraraVexDA
                 }
 
                 string sqlCommand;
-                if (action == 0)
+                if (action == (int)DataActionCode.NEWY)
                     sqlCommand = SP_INSERTINSPECTIONDIST;
                 else
                     sqlCommand = SP_UPDATEINSPECTIONDIST;

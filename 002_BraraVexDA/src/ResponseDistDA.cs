@@ -5,6 +5,7 @@ using System.Data.SqlServerCe;
 
 using WelbeVo.DataAccess.Common;
 using BraraVexLib;
+using WelbeVo.DataAccess.Interface;
 
 namespace BraraVexDA
 {
@@ -62,7 +63,7 @@ namespace BraraVexDA
 			{
 				objDBConn = DBHelper.getConnection();
 				SqlCeParameter[] objParam = null;
-				if(action == 0)
+				if(action == (int)DataActionCode.NEWY)
 				{
 					objParam = new SqlCeParameter[7];
 					objParam[0] = new SqlCeParameter("@db_respdist_id", doResDist.ReponseDistId );
@@ -83,7 +84,7 @@ namespace BraraVexDA
 					objParam[3] = new SqlCeParameter("@db_respdist_id", doResDist.ReponseDistId );
 				}
 				string strSQL;
-				if(action == 0)
+				if(action == (int)DataActionCode.NEWY)
 					strSQL = SP_INSERTRESPONSERDIST;
 				else
 					strSQL = SP_UPDATERESPONSEDIST;

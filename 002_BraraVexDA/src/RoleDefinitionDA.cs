@@ -5,6 +5,7 @@ using System.Data.SqlServerCe;
 
 using WelbeVo.DataAccess.Common;
 using BraraVexLib;
+using WelbeVo.DataAccess.Interface;
 
 namespace BraraVexDA
 {
@@ -98,7 +99,7 @@ namespace BraraVexDA
 			{
 				objDBConn = DBHelper.getConnection();
 				SqlCeParameter[] objParam = null;
-				if(action == 0)
+				if(action == (int)DataActionCode.NEWY)
 				{
 					// The creator of the inserted row is taken from LastModifiedBy, since the
 					// object carries no separate creator.

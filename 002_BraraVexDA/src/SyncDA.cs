@@ -9,6 +9,7 @@ using log4net;
 using WelbeVo.BraraVex.DataObject.Common;
 using WelbeVo.DataAccess.Common;
 using WelbeVo.Utility;
+using WelbeVo.DataAccess.Interface;
 
 namespace BraraVexDA
 {
@@ -988,7 +989,7 @@ namespace BraraVexDA
                             {
                                 try
                                 {
-                                    UpdateAccessRow(con, 0, drSql);
+                                    UpdateAccessRow(con, (int)DataActionCode.NEWY, drSql);
                                 }
                                 catch (Exception e)
                                 {
@@ -1037,7 +1038,7 @@ namespace BraraVexDA
                             System.Threading.Thread.Sleep(timeoutInsert);
 
                             if (drAccess == null)
-                                UpdateAccessRow(con, 0, drSql);
+                                UpdateAccessRow(con, (int)DataActionCode.NEWY, drSql);
                             else
                             {
                                 DateTime posterDateSql = (drSql[LastModOnIndex] == DBNull.Value) ? DateTime.Parse("1/1/1900") : Convert.ToDateTime(drSql[LastModOnIndex]);
@@ -1117,7 +1118,7 @@ namespace BraraVexDA
                 // UpdateAction 0 inserts; any other value updates.
                 DBHelper.ExecuteNonQuery(
                     con,
-                    ((UpdateAction == 0) ? spIns : spUpdate),
+                    ((UpdateAction == (int)DataActionCode.NEWY) ? spIns : spUpdate),
                     param
                 );
             }
