@@ -603,7 +603,7 @@ namespace BraraVexDA
             String query = str.ToString();
             query += orderby;
             str = null;
-            SqlCeParameter[] idParamArray = idParams.Count > 0 ? idParams.ToArray() : null;
+            SqlCeParameter[] idParamArray = idParams.ToArray();
             try
             {
                 con = DBHelper.getConnection();
