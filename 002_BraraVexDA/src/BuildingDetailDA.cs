@@ -628,9 +628,8 @@ namespace BraraVexDA
             parameters[i++] = new SqlCeParameter("@fire_flw_avbl", DO.FireFlowAvailable);
             parameters[i++] = new SqlCeParameter("@fve_yrs_insp", DO.FiveYrsInspection);
             // FiveYearLastInspDate is stored as a date. On load, a null value comes back as
-            // today's date rather than as an empty value, so a saved record cannot be told apart
-            // from one inspected today.
-            parameters[i++] = new SqlCeParameter("@fve_yrs_last_insp_Date", DO.FiveYearLastInspDate);
+            // 1/1/1900, which is saved as null again, so no inspection date is made up.
+            parameters[i++] = new SqlCeParameter("@fve_yrs_last_insp_Date", DO.FiveYearLastInspDate == DateTime.Parse("1/1/1900") ? (object)DBNull.Value : DO.FiveYearLastInspDate);
             parameters[i++] = new SqlCeParameter("@stand_pipe", DO.StandPipe);
             parameters[i++] = new SqlCeParameter("@sprinklers", DO.Sprinklers);
             parameters[i++] = new SqlCeParameter("@FireFlowReqd", DO.FireFlow_reqd);
@@ -868,7 +867,7 @@ namespace BraraVexDA
                     // of the water and hydrant columns come after it.
                     if (reader.IsDBNull(i)) DO.FireFlowAvailable = 0; else DO.FireFlowAvailable = reader.GetInt32(i); i++;
                     if (reader.IsDBNull(i)) DO.FiveYrsInspection = 0; else DO.FiveYrsInspection = reader.GetInt32(i); i++;
-                    if (reader.IsDBNull(i)) DO.FiveYearLastInspDate = DateTime.Today; else DO.FiveYearLastInspDate = reader.GetDateTime(i);
+                    if (reader.IsDBNull(i)) DO.FiveYearLastInspDate = DateTime.Parse("1/1/1900"); else DO.FiveYearLastInspDate = reader.GetDateTime(i);
                     i++;
                     if (reader.IsDBNull(i)) DO.StandPipe = 0; else DO.StandPipe = reader.GetInt32(i); i++;
                     if (reader.IsDBNull(i)) DO.Sprinklers = 0; else DO.Sprinklers = reader.GetInt32(i); i++;

@@ -1926,7 +1926,7 @@ namespace BraraVexDA
 
                 if(str[i1] == "")
                 {
-                    aParams[index++] = new SqlCeParameter("@fve_yrs_last_insp_Date", DateTime.Now);
+                    aParams[index++] = new SqlCeParameter("@fve_yrs_last_insp_Date", DBNull.Value);
                     i1++;
                 }
                 else

@@ -12,8 +12,8 @@ namespace BraraVexDA
 	public class CommercialUsersDA:ClientSideBaseDA
 	{
 		/// <summary>
-		/// Despite the Add flag this always issues an UPDATE keyed on CppUserId, so a user with no
-		/// existing row is not created and nothing reports zero rows affected.
+		/// With Add a new row is inserted under CppUserId; otherwise the row keyed on CppUserId is
+		/// updated.
 		/// </summary>
 		public static void SaveCommercialUserInformation(bool Add, CommercialUsersDO DO)
 		{
@@ -22,7 +22,7 @@ namespace BraraVexDA
 			int index = 0;
 			parameters = new SqlCeParameter[9];
 
-			// Each save marks the row modified ('M') and not uploaded ('N'), so it is picked up
+			// An update marks the row modified ('M') and not uploaded ('N'), so it is picked up
 			// again by whatever sends local changes upward.
 			string sCommand = @"UPDATE CommercialUsers SET " 
 				+ " db_bldginfo_bldg_Id = @db_bldginfo_bldg_Id, "
@@ -35,6 +35,11 @@ namespace BraraVexDA
                 + " db_isuploaded = 'N', "
 				+ " db_status = 'M', db_lastmod_dt = @LastModDate "
 				+ "WHERE db_user_Id= @CppUserId";
+			// A new contact is inserted active and added ('A'), with the same values.
+			if (Add)
+				sCommand = @"INSERT INTO CommercialUsers (db_user_id, db_bldginfo_bldg_Id, db_email, db_firstname, db_lastname, db_title, db_phone, "
+					+ " db_isactive, db_isuploaded, db_status, db_created_by, db_created_dt, db_lastmod_by, db_lastmod_dt) "
+					+ "VALUES (@CppUserId, @db_bldginfo_bldg_Id, @UserEmail, @UserFirstName, @UserLastName, @UserTitle, @UserPhone, 'Y', 'N', 'A', @UserId, @LastModDate, @UserId, @LastModDate)";
 
 			parameters[index++] = new SqlCeParameter("@db_bldginfo_bldg_Id", DO.BuildingId);
 			parameters[index++] = new SqlCeParameter("@UserEmail", DO.UserEmail);

@@ -51,6 +51,8 @@ namespace BackEnd.Tests.Client
             BuildingDetailHandler.SaveBuildingContactInformation(false, new BuildingDetailsDO { BuildingId = id, KeyHolderName = "Kim", KeyHolderPhone = "555-0101", KeyHolderAltPhone = "", OwnerName = "Acme", OwnerPhone = "", OwnerAltPhone = "", UserId = 1 });
             BuildingDetailsDO details = BuildingDetailHandler.GetBuildingDetails(id);
             Assert.Equal(new object[] { "Kim", "N1", 3 }, new object[] { details.KeyHolderName, details.NFIRS, details.StructType });
+            BuildingDetailHandler.SaveWaterDemand(false, details);
+            Assert.Equal(new DateTime(1900, 1, 1), BuildingDetailHandler.GetBuildingDetails(id).FiveYearLastInspDate);
 
             BuildingDetailExtendedHandler.SaveContactInformation(true, new BuildingDetailExtendedDO { BuildingId = id, OwnerEmail = "owner@example.org", OwnerTitle = "CEO", KeyHolderEmail = "", KeyHolderTitle = "", KeyHolder2Name = "Lou", KeyHolder2Phone = "", KeyHolder2AltPhone = "", KeyHolder2Email = "", KeyHolder2Title = "", KeyHolder3Name = "", KeyHolder3Phone = "", KeyHolder3AltPhone = "", KeyHolder3Email = "", KeyHolder3Title = "", FireDepartmentId = 82, UserId = 1 });
             BuildingDetailExtendedDO extended = BuildingDetailExtendedHandler.GetBuildingDetailExtended(id);
@@ -80,6 +82,9 @@ namespace BackEnd.Tests.Client
             LocalDatabase.Execute("INSERT INTO CommercialUsers (db_user_id, db_firedept_id, db_bldginfo_bldg_Id, db_email, db_isactive) VALUES (801, 82, @p0, 'old@example.org', 'Y')", id);
             CommercialUsersHandler.SaveCommercialUserInformation(false, new CommercialUsersDO { BuildingId = id, CppUserId = 801, UserEmail = "cpp@example.org", UserFirstName = "Val", UserLastName = "Ng", UserTitle = "", UserPhone = "", UserId = 1 });
             Assert.Equal("cpp@example.org", CommercialUsersHandler.GetCommercialUsers(id).UserEmail);
+            Guid contactless = AddBuilding("Kiosk", "Dock", 82);
+            CommercialUsersHandler.SaveCommercialUserInformation(true, new CommercialUsersDO { BuildingId = contactless, CppUserId = 802, UserEmail = "kiosk@example.org", UserFirstName = "Ida", UserLastName = "Ro", UserTitle = "", UserPhone = "", UserId = 1 });
+            Assert.Equal("kiosk@example.org", CommercialUsersHandler.GetCommercialUsers(contactless).UserEmail);
         }
 
         [Fact]
