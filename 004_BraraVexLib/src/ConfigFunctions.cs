@@ -30,8 +30,8 @@ public class ConfigFunctions
     /// Reads every known element into a new ConfigDO. Elements with unknown names are ignored. For
     /// values that go through an IsValid check, a value that fails the check is not assigned, and
     /// the ConfigDO keeps whatever its own initializer set. If an element appears more than once,
-    /// the last occurrence wins, because nothing breaks the loop. A missing or unopenable file
-    /// throws to the caller, unlike the single-value getters, which swallow the error.
+    /// the last occurrence wins, because nothing breaks the loop. A missing, unopenable or
+    /// malformed file throws to the caller, unlike the single-value getters, which swallow the error.
     /// </summary>
     public static ConfigDO GetConfig()
     {
@@ -50,8 +50,8 @@ public class ConfigFunctions
             while(reader.Read())
             {
                 // This inner try is per node. An XmlException raised while reading one element's
-                // text is swallowed, and the loop goes on to the next Read call. Whether reading
-                // can continue after that depends on the state the reader is left in.
+                // text is passed on: the reader cannot go on after it, and the settings read so
+                // far are not the whole file.
                 try
                 {
                     if( reader.NodeType == XmlNodeType.Element)
@@ -377,7 +377,9 @@ public class ConfigFunctions
                     }
                 }
                 catch(System.Xml.XmlException)
-                {}
+                {
+                    throw;
+                }
             }
         }
         catch

@@ -40,6 +40,21 @@ namespace BackEnd.Tests.Client
         }
 
         [Fact]
+        public void C10_ASettingsFileThatIsNotWellFormedIsAnError()
+        {
+            string shipped = File.ReadAllText(ConfigFunctions.FILE);
+            try
+            {
+                File.WriteAllText(ConfigFunctions.FILE, shipped.Replace("<PDFLimit>", "<PDFLimit>A & B"));
+                Assert.Throws<System.Xml.XmlException>(() => ConfigFunctions.GetConfig());
+            }
+            finally
+            {
+                File.WriteAllText(ConfigFunctions.FILE, shipped);
+            }
+        }
+
+        [Fact]
         public void C10_UtilityFunctionsKeepSyncSettingsAndMapUserRows()
         {
             try
