@@ -136,7 +136,6 @@ namespace WelbeVo.BraraVex.DataAccess.Server
             string filter = GetFilterSql(bldgInfo, false, true, false);
             string yearString = "";
             string yearString2 = "";
-            string yearString3 = "";
             string yearString4 = "";
             
 
@@ -147,10 +146,6 @@ namespace WelbeVo.BraraVex.DataAccess.Server
                 // regardless of year.
                 yearString = " AND YEAR(BldgInfoUser.db_bldginfo_lastmod_dt) = '" + bldgInfo.PrePlanYear.ToString() + "'";
                 yearString2 = " AND BldgPrePlan.YEAR = '" + bldgInfo.PrePlanYear.ToString() + "'";
-                // This OR sits inside the exclusion subquery. A building is also excluded when it
-                // has any BldgPrePlan row for a different year. So a plan from another year keeps
-                // it off this list.
-                yearString3 = " OR (BldgPrePlan.YEAR != '" + bldgInfo.PrePlanYear.ToString() + "')";
                 yearString4 = " AND BldgPrePlanException.YEAR = '" + bldgInfo.PrePlanYear.ToString() + "'";
             }
 
@@ -162,7 +157,7 @@ namespace WelbeVo.BraraVex.DataAccess.Server
                 @" AND bldginfoUser.db_bldginfo_bldg_Id not in " +
                 @" (select BldgPrePlan.db_bldginfo_bldg_ID from BldgPrePlan " +
                 @" WHERE (( BldgPrePlan.PrePlanChargeStatus in ('A','C','I')" + yearString2 +
-                @"  ) " + yearString3 + " ) ) AND bldginfoUser.db_bldginfo_bldg_Id not in " + 
+                @"  ) ) ) AND bldginfoUser.db_bldginfo_bldg_Id not in " + 
                 @" (select BldgPrePlanException.db_bldginfo_bldg_ID from BldgPrePlanException " +
                 @" WHERE BldgPrePlanException.ExeptFlag = 'Y'" + yearString4 + ")" + filter;
 

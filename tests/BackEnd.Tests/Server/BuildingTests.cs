@@ -90,5 +90,17 @@ namespace BackEnd.Tests.Server
 
             Assert.Equal("O'Neil's Bakery", Assert.Single(buildings.GetAllPrePlans(7042, buildings.ParseFilter("O'Neil", ""))).db_bldginfo_bldg_name);
         }
+
+        [Fact]
+        public void APlanOfAnotherYearLeavesAnOwnersUpdatePendingForTheYearAsked()
+        {
+            BldgInfo building = NewBuilding(7043, "Pier Shed", "7", "Pier");
+            Guid id = building.db_bldginfo_bldg_Id;
+            new BldgInfoUserHandler().Insert(building);
+            new CommercialUsersHandler().Insert(DepartmentMasterTests.NewOwner(7043, id, "owner7043", "Y"));
+            new BldgPrePlanHandler().Insert(NewPrePlan(id, 2023, "A", "A"));
+
+            Assert.Equal(id, Assert.Single(new BldgInfoHandler().GetPendingPrePlans(7043, 2024, new BldgInfo { PrePlanYear = 2024 })).db_bldginfo_bldg_Id);
+        }
     }
 }
