@@ -335,12 +335,12 @@ namespace WelbeVo.BraraVex.Handler.Server
 
             Tbl_Res_OwnersDeleteByFireDeptId(db_firedept_id);
 
-            // Role members go before the role master; function access rows follow.
+            // Role members and function access rows go before the role master they refer to.
             Tbl_Role_MembersDeleteByFireDeptId(db_firedept_id);
 
-            Tbl_Role_MasterDeleteByFireDeptId(db_firedept_id);
-
             Tbl_RoleFunction_AccessDeleteByFireDeptId(db_firedept_id);
+
+            Tbl_Role_MasterDeleteByFireDeptId(db_firedept_id);
 
             FireDeptConfigDeleteByFireDeptId(db_firedept_id);
 
