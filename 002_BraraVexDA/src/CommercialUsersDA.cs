@@ -22,9 +22,16 @@ namespace BraraVexDA
 			int index = 0;
 			parameters = new SqlCeParameter[9];
 
-			// An update marks the row modified ('M') and not uploaded ('N'), so it is picked up
-			// again by whatever sends local changes upward.
-			string sCommand = @"UPDATE CommercialUsers SET " 
+			// A new contact is inserted active and added ('A'), an existing one is marked modified
+			// ('M'); either way it is not uploaded ('N'), so it is picked up again by whatever sends
+			// local changes upward.
+			string sCommand;
+			if (Add)
+				sCommand = @"INSERT INTO CommercialUsers (db_user_id, db_bldginfo_bldg_Id, db_email, db_firstname, db_lastname, db_title, db_phone, "
+					+ " db_isactive, db_isuploaded, db_status, db_created_by, db_created_dt, db_lastmod_by, db_lastmod_dt) "
+					+ "VALUES (@CppUserId, @db_bldginfo_bldg_Id, @UserEmail, @UserFirstName, @UserLastName, @UserTitle, @UserPhone, 'Y', 'N', 'A', @UserId, @LastModDate, @UserId, @LastModDate)";
+			else
+				sCommand = @"UPDATE CommercialUsers SET " 
 				+ " db_bldginfo_bldg_Id = @db_bldginfo_bldg_Id, "
 				+ " db_email = @UserEmail, "
 				+ " db_firstname = @UserFirstName, "
@@ -35,11 +42,6 @@ namespace BraraVexDA
                 + " db_isuploaded = 'N', "
 				+ " db_status = 'M', db_lastmod_dt = @LastModDate "
 				+ "WHERE db_user_Id= @CppUserId";
-			// A new contact is inserted active and added ('A'), with the same values.
-			if (Add)
-				sCommand = @"INSERT INTO CommercialUsers (db_user_id, db_bldginfo_bldg_Id, db_email, db_firstname, db_lastname, db_title, db_phone, "
-					+ " db_isactive, db_isuploaded, db_status, db_created_by, db_created_dt, db_lastmod_by, db_lastmod_dt) "
-					+ "VALUES (@CppUserId, @db_bldginfo_bldg_Id, @UserEmail, @UserFirstName, @UserLastName, @UserTitle, @UserPhone, 'Y', 'N', 'A', @UserId, @LastModDate, @UserId, @LastModDate)";
 
 			parameters[index++] = new SqlCeParameter("@db_bldginfo_bldg_Id", DO.BuildingId);
 			parameters[index++] = new SqlCeParameter("@UserEmail", DO.UserEmail);
